@@ -1,0 +1,66 @@
+/// <summary>
+/// The values are numbered in one unbroken run from EVENT_GLOBAL_BEGIN at 0 to EVENT_GLOBAL_END at
+/// 47. Add new codes just before EVENT_GLOBAL_END and raise its value to keep the run unbroken.
+/// </summary>
+public enum ClientEventCode
+{
+    /// <summary>
+    /// EVENT_GLOBAL_BEGIN and EVENT_GLOBAL_END are range markers, not events. A table indexed by
+    /// code needs EVENT_GLOBAL_END + 1 = 48 slots.
+    /// </summary>
+    EVENT_GLOBAL_BEGIN = 0,
+    EVENT_CMD_QUERY_ROOMLIST = 1,
+    EVENT_CMD_CHANGE_PASSWD = 2,
+    EVENT_CMD_CHANGE_HEAD = 3,
+    EVENT_CMD_JACKPOT_PUSH = 4,
+    EVENT_CMD_LANGUAGE_CHANGE = 5,
+    EVENT_CMD_UPDATE_ROOM_DATA = 6,
+    EVENT_CMD_ROOM_STANDUP = 7,
+    EVENT_CMD_ROOM_SITDOWN = 8,
+    EVENT_CMD_GAME_MSG = 9,
+    EVENT_CMD_ROOM_COUNTDOWN = 10,
+    EVENT_CMD_QUERY_HISTORY = 11,
+    EVENT_CMD_UPDATE_SITDOWN = 12,
+    EVENT_CMD_UPDATE_STANDUP = 13,
+    EVENT_CMD_ROOM_ENTER = 14,
+    EVENT_CMD_QUERY_JACKPOT_WINLIST = 15,
+    EVENT_CMD_BUY_JACKPOT_FALSE = 16,
+    EVENT_CMD_PLAYERCOUNT_AND_JACKPOT = 17,
+    EVENT_CMD_CHANGE_HEAD_CHIPS = 18,
+    EVENT_CMD_QUERY_QUICKSEAT_INFO = 19,
+    /// <summary>
+    /// QUEYR is spelled this way in the name and is used as it stands.
+    /// </summary>
+    EVENT_CMD_QUEYR_BANK_MSG = 20,
+    EVENT_CMD_DOING_BANK_MSG = 21,
+    EVENT_CMD_QUERY_TRANS_MSG = 22,
+    /// <summary>
+    /// Per-game variants of one command get separate codes, such as 22 and 23 here, so handlers
+    /// registered on one code do not receive the other.
+    /// </summary>
+    EVENT_CMD_QUERY_TRANS_MSG_Game7 = 23,
+    EVENT_CMD_QUERY_ROOMLIST_GAME6 = 24,
+    EVENT_CMD_QUERY_MAIL_ISREAD = 25,
+    EVENT_CMD_QUERY_LOBBY_WORD_7POKER = 26,
+    EVENT_CMD_STORE_ADD_CHIPS = 27,
+    EVENT_CMD_QUERY_BANK_RULES = 28,
+    EVENT_CMD_QUERY_ROOMLIST_GAME7 = 29,
+    EVENT_CMD_LEAVE_ROULETTE_GAME7 = 30,
+    EVENT_CMD_QUERY_ROOMLIST_GAME12 = 31,
+    EVENT_CMD_QUERY_ROOMLIST_GAME13 = 32,
+    EVENT_CMD_QUICK_ROOMLIST_GAME14 = 33,
+    EVENT_CMD_QUERY_ROOMLIST_GAME14 = 34,
+    EVENT_CMD_QUERY_GAMELIST_SLOT = 35,
+    EVENT_CMD_QUERY_DETAIL_GAME17 = 36,
+    EVENT_CMD_QUERY_ROOMLIST_GAME17 = 37,
+    EVENT_CMD_QUERY_ROOMLIST_GAME18 = 38,
+    EVENT_CMD_QUERY_ROOMLIST_GAME19 = 39,
+    EVENT_CMD_QUERY_ROOMLIST_GAME20 = 40,
+    EVENT_CMD_QUERY_ROOMLIST_GAME25 = 41,
+    EVENT_CMD_QUERY_ROOMLIST_GAME30 = 42,
+    EVENT_CMD_LOTTERY_WINNER_GAME40 = 43,
+    EVENT_CMD_LOTTERY_WINNERPEOP_GAME40 = 44,
+    EVENT_CMD_QUERY_ROOMLIST_GAME42 = 45,
+    EVENT_CMD_SHOW_CHAT = 46,
+    EVENT_GLOBAL_END = 47
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using TsGameCore;
+using vm;

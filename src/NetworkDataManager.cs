@@ -1,0 +1,3 @@
+using Com.Proto;
+using UnityEngine;
+using vm;
