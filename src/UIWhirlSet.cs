@@ -17,14 +17,14 @@ public class UIWhirlSet : MonoBehaviour
         // Roots must be resolved first, because the SetActive calls below need both of them.
         EnsureRoots();
         if(isHorizontal){
-            Screen.orientation = ScreenOrientation.LandscapeLeft;
+            Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
             Screen.autorotateToPortrait = false;                      
             Screen.autorotateToPortraitUpsideDown = false;           
             Screen.autorotateToLandscapeLeft = true;                    
             Screen.autorotateToLandscapeRight = true;
             PlayerPrefs.SetInt("Screen",1);
         }else{
-            Screen.orientation = ScreenOrientation.Portrait;
+            Screen.orientation = UnityEngine.ScreenOrientation.Portrait;
             Screen.autorotateToPortrait = true;                      
             Screen.autorotateToPortraitUpsideDown = true;           
             Screen.autorotateToLandscapeLeft = false;                    
@@ -85,7 +85,7 @@ public class UIWhirlSet : MonoBehaviour
         EnsureRoots();
         if (isRotate)
         {
-            Screen.orientation = ScreenOrientation.LandscapeLeft;
+            Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
             Screen.autorotateToPortrait = false;                      
             Screen.autorotateToPortraitUpsideDown = false;           
             Screen.autorotateToLandscapeLeft = true;                    
@@ -94,7 +94,7 @@ public class UIWhirlSet : MonoBehaviour
         }
         else
         {
-            Screen.orientation = ScreenOrientation.Portrait;
+            Screen.orientation = UnityEngine.ScreenOrientation.Portrait;
             Screen.autorotateToPortrait = true;                      
             Screen.autorotateToPortraitUpsideDown = true;           
             Screen.autorotateToLandscapeLeft = false;                    
