@@ -19,6 +19,7 @@ static class Program
     {
         Application.identifier = args.Length > 0 ? args[0] : "";
         Application.platform = RuntimePlatform.LinuxPlayer;
+        new GameObject("GameStart").AddComponent<GameStart>();
         Host.Frame();
         string line;
         while ((line = Console.ReadLine()) != null)

@@ -153,7 +153,7 @@ public partial class GameManager : LMMonoSingleton<GameManager>
             UIMessageBoxPage boxPage = boxObj.GetComponent<UIMessageBoxPage>();
             if (boxPage != null)
             {
-                boxPage.cdc(MessageBoxType.OK, title, msg, OnMessageBoxClosed);
+                boxPage.cdc(MessageBoxType.enMessageBoxType_OK, title, msg, OnMessageBoxClosed);
             }
         }
     }
@@ -276,6 +276,19 @@ public partial class GameManager : LMMonoSingleton<GameManager>
 
     #region GAMETYPE_HAVE
     string[] _curGameHave;
+
+    /// <summary>
+    /// The games whose content is on this device.
+    /// </summary>
+    internal string[] bfw()
+    {
+        return _curGameHave;
+    }
+
+    internal string[] GetDownloadedGameList()
+    {
+        return bfw();
+    }
 
     internal string[] GetActiveGameList()
     {

@@ -68,6 +68,7 @@ namespace v
 		}
 		void OnDownloadSceneLoaded(Scene a, LoadSceneMode b)
 		{
+			MainStateMachine.ChangeState(CStateLogin.Title, false);
 		}
 	}
 }

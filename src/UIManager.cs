@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Opens and closes the pages by name. A page is the view UI/&lt;name&gt; made under the canvas,
+/// which is kept across scene loads; the open pages form a stack whose top is the current page.
+/// </summary>
+public static class UIManager
+{
+    const string ViewFolder = "UI/";
+    const string CanvasName = "Canvas";
+
+    static GameObject mCanvas;
+    static readonly List<KeyValuePair<string, GameObject>> mPages = new List<KeyValuePair<string, GameObject>>();
+
+    #region PAGE_NAMES
+    public static string zr() { return "UIMessageBoxPage"; }
+    public static string zv() { return "UITipsPage"; }
+    public static string MessageBoxPage() { return zr(); }
+    public static string TipsPage() { return zv(); }
+    public static string GetTipsPage() { return zv(); }
+    #endregion
+
+    static GameObject Canvas()
+    {
+        if (mCanvas == null)
+        {
+            mCanvas = new GameObject(CanvasName);
+            Object.DontDestroyOnLoad(mCanvas);
+        }
+        return mCanvas;
+    }
+
+    static int IndexOf(string name)
+    {
+        mPages.RemoveAll(p => p.Value == null);
+        return mPages.FindIndex(p => p.Key == name);
+    }
+
+    /// <summary>The name of the page on top, or an empty string when none is open.</summary>
+    public static string bas()
+    {
+        IndexOf(string.Empty);
+        return mPages.Count > 0 ? mPages[mPages.Count - 1].Key : string.Empty;
+    }
+
+    /// <summary>
+    /// Opens the page and puts it on top; a page already open is shown and moved to the top. Every
+    /// caller passes false for the flag, which changes nothing here. Null when the page has no view.
+    /// </summary>
+    public static GameObject bav(string name, bool flag)
+    {
+        int index = IndexOf(name);
+        if (index >= 0)
+        {
+            GameObject open = mPages[index].Value;
+            mPages.RemoveAt(index);
+            mPages.Add(new KeyValuePair<string, GameObject>(name, open));
+            open.transform.SetAsLastSibling();
+            open.SetActive(true);
+            return open;
+        }
+        GameObject view = Resources.Load<GameObject>(ViewFolder + name);
+        if (view == null)
+        {
+            Debug.LogError("No view for page " + name);
+            return null;
+        }
+        GameObject page = Object.Instantiate(view, Canvas().transform);
+        page.name = name;
+        mPages.Add(new KeyValuePair<string, GameObject>(name, page));
+        return page;
+    }
+
+    public static GameObject OpenPage(string name, bool flag) { return bav(name, flag); }
+    public static GameObject OpenPageByStack(string name, bool flag) { return bav(name, flag); }
+
+    /// <summary>Closes the page if it is open.</summary>
+    public static void baq(string name)
+    {
+        int index = IndexOf(name);
+        if (index < 0)
+        {
+            return;
+        }
+        GameObject page = mPages[index].Value;
+        mPages.RemoveAt(index);
+        Object.Destroy(page);
+    }
+
+    public static void ClosePage(string name) { baq(name); }
+}
