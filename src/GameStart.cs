@@ -9,6 +9,7 @@ public class GameStart : MonoBehaviour
     void Awake()
     {
         LMMonoSingleton<GameManager>.GetInstance().Init();
+        LMMonoSingleton<GlobalEventNotify>.GetInstance();
         MainStateMachine.ChangeState(v.CStateDownload.Title, false);
     }
 }

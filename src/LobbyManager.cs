@@ -1,9 +1,71 @@
+using System.Collections.Generic;
+using ClientProto;
 using UnityEngine;
 
-/// <summary>The lobby's data: the room entered and what the lobby shows on return.</summary>
+/// <summary>
+/// The lobby's side of the server: the room entered (kept for the game screens), the reason shown
+/// on return to the lobby, and the lobby's periodic queries.
+/// </summary>
 public class LobbyManager : LMMonoSingleton<LobbyManager>
 {
+    SC_CMD_ROOM_ENTER_body mRoomBody;
+    string mBackReason = string.Empty;
+    readonly List<int> mChildWinBackIdList = new List<int>();
+
     public void Init()
     {
+        mRoomBody = null;
+        mBackReason = string.Empty;
+    }
+
+    public SC_CMD_ROOM_ENTER_body GetRoomBody() { return mRoomBody; }
+    public SC_CMD_ROOM_ENTER_body GetSrvRoomEnterPacket() { return mRoomBody; }
+
+    public string GetBackReason() { return mBackReason; }
+    public void SetBackReason(string reason) { mBackReason = reason; }
+
+    public List<int> GetChildWinBackIdList() { return mChildWinBackIdList; }
+
+    /// <summary>Asks the server for the jackpot.</summary>
+    public void GetJackpotNumber()
+    {
+        MessageHub.Send(JsonUtility.ToJson(new CS_CMD_QUERY_JACKPOT { cmd = (int)CommandCode.CMD_QUERY_JACKPOT }), false);
+    }
+
+    /// <summary>Asks the server for the balance, which the reply sets.</summary>
+    public void UpdateLobbyTaskData()
+    {
+        MessageHub.Send(JsonUtility.ToJson(new CS_CMD_CHECK_BALANCE { cmd = (int)CommandCode.CMD_CHECK_BALANCE }), false);
+    }
+
+    /// <summary>
+    /// A room entered: kept, then the game is shown. A room entered again while in the game is
+    /// passed to the game as the room-enter event.
+    /// </summary>
+    public void OnRoomEnter(SC_CMD_ROOM_ENTER_body body)
+    {
+        if (!body.result)
+        {
+            GameManager.ShowMessageAlt(body.errmsg, GameManager.LocalizationKey.enType_Box);
+            return;
+        }
+        mRoomBody = body;
+        if (MainStateMachine.CurrentState() == v.CStateGame.Title)
+        {
+            LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_ROOM_ENTER, body);
+            return;
+        }
+        MainStateMachine.ChangeState(v.CStateGame.Title, false);
+    }
+
+    /// <summary>Back from a room: the balance and the reason are kept and the lobby is shown.</summary>
+    public void OnBackLobby(SC_CMD_ROOM_BACKLOBBY_body body)
+    {
+        LMMonoSingleton<LoginManager>.GetInstance().SetCoin(body.jetton);
+        SetBackReason(body.reason);
+        if (MainStateMachine.CurrentState() == v.CStateGame.Title)
+        {
+            MainStateMachine.ChangeState(v.CStateHome.Title, false);
+        }
     }
 }

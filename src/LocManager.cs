@@ -40,6 +40,11 @@ public class LocManager : LMMonoSingleton<LocManager>
         return text ?? string.Empty;
     }
 
+    public LanguageCode GetLanguage()
+    {
+        return mLanguage;
+    }
+
     public string buf(TextKey key)
     {
         LanguageItem row;

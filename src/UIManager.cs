@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ClientProto;
 using UnityEngine;
 
 /// <summary>
@@ -89,4 +90,25 @@ public static class UIManager
     }
 
     public static void ClosePage(string name) { baq(name); }
+
+    #region SEND
+    /// <summary>Sends a game's own message (JSON) to the server as the private data of a game message.</summary>
+    public static void SendGameMessage(CommandCode cmd, string gameId, int subcmd, string json)
+    {
+        CS_CMD_GAME_MESSAGE msg = new CS_CMD_GAME_MESSAGE
+        {
+            cmd = (int)cmd,
+            gameid = gameId,
+            subcmd = subcmd,
+            body = new CS_CMD_GAME_MESSAGE_body { privatedata = json },
+        };
+        MessageHub.Send(JsonUtility.ToJson(msg), false);
+    }
+
+    public static void baz(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
+    public static void onPacketToGameServer(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
+    public static void SendUniGameReq(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
+    public static void Request(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
+    public static void Send(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
+    #endregion
 }

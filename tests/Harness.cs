@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +17,28 @@ static class Harness
         Application.identifier = identifier;
         new GameObject("GameStart").AddComponent<GameStart>();
         Host.Frame();
+    }
+
+    /// <summary>Starts, answers the login with this account and waits for the lobby state.</summary>
+    public static void Login(TestServer server, string name = "Ann", bool cashier = false)
+    {
+        Start();
+        server.Receive();
+        server.Send("{\"cmd\":1,\"body\":{\"result\":true,\"isShowCashier\":" + (cashier ? "true" : "false") + ",\"data\":{\"name\":\"" + name + "\",\"id\":\"7\",\"icon\":\"1\",\"coin\":5000}}}");
+        Assert.True(Until(() => AppInstance.CurrentState() == "CStateHome"), "no lobby");
+    }
+
+    /// <summary>Runs frames until the condition holds (true) or five seconds pass (false).</summary>
+    public static bool Until(Func<bool> condition)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (clock.ElapsedMilliseconds < 5000)
+        {
+            if (condition()) return true;
+            Host.Frame();
+            Thread.Sleep(1);
+        }
+        return condition();
     }
 
     public static GameObject Find(string path) => Host.FindPath(path);

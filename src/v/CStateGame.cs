@@ -1,17 +1,38 @@
+using System.Collections.Generic;
+
 namespace v
 {
-	/// <summary>App state of a game: the game's root page is shown while it lasts.</summary>
+	/// <summary>App state of a game: the root page of the game entered is shown while it lasts.</summary>
 	class CStateGame : ml
 	{
 		public const string Title = "CStateGame";
+
+		/// <summary>Each game id's root page.</summary>
+		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
+		{
+		};
+
+		string mPage;
+
 		public void Init()
 		{
 		}
 		public void OnStateEnter()
 		{
+			string gameId = LMMonoSingleton<LobbyManager>.GetInstance().GetRoomBody().gameid;
+			if (!mRootPages.TryGetValue(gameId, out mPage))
+			{
+				UnityEngine.Debug.LogError("No root page for game " + gameId);
+				return;
+			}
+			UIManager.OpenPageByStack(mPage, false);
 		}
 		public void OnStateExit()
 		{
+			if (mPage != null)
+			{
+				UIManager.ClosePage(mPage);
+			}
 		}
 	}
 }

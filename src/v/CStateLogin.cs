@@ -1,6 +1,6 @@
 namespace v
 {
-	/// <summary>App state between the download and the lobby: the login.</summary>
+	/// <summary>App state between the download and the lobby: sends the login; a good reply goes on to the lobby.</summary>
 	class CStateLogin : ml
 	{
 		public const string Title = "CStateLogin";
@@ -9,6 +9,7 @@ namespace v
 		}
 		public void OnStateEnter()
 		{
+			LMMonoSingleton<LoginManager>.GetInstance().Login();
 		}
 		public void OnStateExit()
 		{
