@@ -11,10 +11,10 @@ namespace AduQProto
     public class SC_SUBS_GAME_DEALING
     {
         /// <summary>
-        /// Typed as the GameStateCode enum here while SC_SUBS_GAME_STATUS carries the state as a
+        /// Typed as the TableStateA enum here while SC_SUBS_GAME_STATUS carries the state as a
         /// plain int; both must agree on numbering.
         /// </summary>
-        public GameStateCode gameStatus;
+        public TableStateA gameStatus;
         /// <summary>
         /// A string here, but an int in SC_SUBS_GAME_STATUS and GameHistory; compare them only
         /// after converting one side.
@@ -188,7 +188,7 @@ namespace AduQProto
         /// </summary>
         public int curOpAllSce; // IGameStatus当前状态的总时长
         /// <summary>
-        /// Plain ints here, whereas BandarQ sends ShortHistoryEntry objects under the same name.
+        /// Plain ints here, whereas BandarQ sends WinShortSummary values under the same name.
         /// </summary>
         public int[] shortHistory; // 历史记录
         /// <summary>

@@ -25,9 +25,9 @@ namespace BandarQProto
         public int button;
         public int waitTime;
         /// <summary>
-        /// Objects, not the int array AduQ uses for the same key.
+        /// Enum values, sent as ints like the int array AduQ uses for the same key.
         /// </summary>
-        public ShortHistoryEntry[] shortHistory;
+        public WinShortSummary[] shortHistory;
         public int logicSeq;
     }
 
@@ -47,9 +47,9 @@ namespace BandarQProto
     public class SC_SUBS_GAME_STOP_BET
     {
         /// <summary>
-        /// Enum BandarGameState here while SC_SUBS_GAME_STATUS sends an int; numbering must match.
+        /// Enum BetRoundState here while SC_SUBS_GAME_STATUS sends an int; numbering must match.
         /// </summary>
-        public BandarGameState gameStatus;
+        public BetRoundState gameStatus;
         /// <summary>
         /// String id, while SC_SUBS_GAME_STATUS and GameHistory use int.
         /// </summary>
@@ -66,7 +66,7 @@ namespace BandarQProto
     [Serializable]
     public class SC_SUBS_GAME_DEALING
     {
-        public BandarGameState gameStatus;
+        public BetRoundState gameStatus;
         public string gameUniqueId;
         public int waitTime;
         public int logicSeq;
@@ -226,7 +226,7 @@ namespace BandarQProto
         /// Spelled curOpAllSce on the wire.
         /// </summary>
         public int curOpAllSce; // IGameStatus当前状态的总时长
-        public ShortHistoryEntry[] shortHistory; // 历史记录
+        public WinShortSummary[] shortHistory; // 历史记录
         public string vedioAddress;//录像地址
         public SC_SUBS_COMP_CARDS_RES lastResult;
     }

@@ -37,8 +37,8 @@ namespace Big2Proto
         /// SC_SUBS_GAME_STATUS it gives elapsed time.
         /// </summary>
         public int turnSec; // 这个选择状态的开始时间，它会和IGameStatus总时间，剩余时间通知。
-        public PlayCardKind playCardType; // 玩家打的牌型成员
-        public ButtonStateKind buttonState; // 游戏按钮状态
+        public PokerHandType playCardType; // 玩家打的牌型成员
+        public ActionButtonState buttonState; // 游戏按钮状态
         /// <summary>
         /// Sorted ascending by the server; code that picks the smallest playable card takes index
         /// 0.
@@ -60,8 +60,8 @@ namespace Big2Proto
     [Serializable]
     public class CS_SUBS_SEND_BET
     {
-        public BetKind betType;
-        public PlayCardKind playCardType;
+        public BetDecision betType;
+        public PokerHandType playCardType;
         /// <summary>
         /// Should match playCardType; empty for a pass.
         /// </summary>
@@ -77,8 +77,8 @@ namespace Big2Proto
         public bool isOk;
         public string error;
         public int iCharId; // 玩家的iCharId
-        public BetKind betType; // 玩家的操作：过、不过和打的牌 IGameStatu
-        public PlayCardKind playCardType; // 玩家打的牌型成员
+        public BetDecision betType; // 玩家的操作：过、不过和打的牌 IGameStatu
+        public PokerHandType playCardType; // 玩家打的牌型成员
         public int[] cardList; // 打的这些牌，哪些扑克
         /// <summary>
         /// True when this play starts a fresh group, so the previous table cards no longer
@@ -147,7 +147,7 @@ namespace Big2Proto
         /// </summary>
         public int cardCount; // 牌的个数
         public bool isPlaying;// true这局参与游戏false这局不参与游戏
-        public BetKind playerAction; // 玩家的操作：过、不过和打的牌
+        public BetDecision playerAction; // 玩家的操作：过、不过和打的牌
         public int[] playCardList; // 他选择的牌
       
         public int[] holeCards; // 带着玩家手牌

@@ -190,7 +190,7 @@ namespace BirdsPartyProto
     public class TableInfo
     {
         public int gameUniqueId;
-        public TableGameState gameStatus;
+        public GameStageState gameStatus;
         public int logicSeq;
         public int playerState;
         // 最后一次请求的消息

@@ -181,7 +181,7 @@ namespace CashCoveProto
     public class TableInfo
     {
         public int gameUniqueId;
-        public CashCoveGameState gameStatus;
+        public GameStageStateV2 gameStatus;
         public int logicSeq;
         public int playerState;
         // 最后一次请求的消息
