@@ -23,6 +23,9 @@ public class MessageHub : LMMonoSingleton<MessageHub>
     /// <summary>Each game id's holder and the enum that names its sub-commands.</summary>
     static readonly Dictionary<string, KeyValuePair<Type, Type>> mGameHolders = new Dictionary<string, KeyValuePair<Type, Type>>
     {
+        { "4", new KeyValuePair<Type, Type>(typeof(TexasPokerSubscriptions), typeof(PokerSubscriptionId)) },
+        { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
+        { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

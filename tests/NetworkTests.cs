@@ -65,13 +65,26 @@ public class NetworkTests
         Assert.Equal("{\"iBet\":5}", sent.body.privatedata);
 
         NetMessage got = null;
+        object holder = null;
         MessageHub.MessageHandler handler = m => got = m;
         MessageHub.Listen("5", 6, handler);
-        server.Send("{\"cmd\":11,\"gameid\":\"5\",\"subcmd\":7,\"body\":{\"privatedata\":\"{}\"}}");
+        LMMonoSingleton<GlobalEventNotify>.GetInstance().AddEventListener(9, (code, data) => holder = data);
+        server.Send("{\"cmd\":11,\"gameid\":\"5\",\"subcmd\":3,\"body\":{\"privatedata\":\"{\\\"iCharId\\\":7,\\\"callValue\\\":200}\"}}");
         server.Send("{\"cmd\":11,\"gameid\":\"5\",\"subcmd\":6,\"body\":{\"privatedata\":\"{\\\"result\\\":true}\"}}");
         Assert.True(Harness.Until(() => got != null));
         Assert.Equal(6, got.Parse<SC_CMD_GAME_MESSAGE>().subcmd);
         MessageHub.Cancel("5", 6, handler);
+        var domino = (DominoSubscriptions)holder;
+        Assert.Equal(6, domino.Code);
+        Assert.Null(domino.NoticeBet);
+
+        holder = null;
+        server.Send("{\"cmd\":11,\"gameid\":\"5\",\"subcmd\":3,\"body\":{\"privatedata\":\"{\\\"iCharId\\\":7,\\\"callValue\\\":200}\"}}");
+        Assert.True(Harness.Until(() => holder != null));
+        domino = (DominoSubscriptions)holder;
+        Assert.Equal(3, domino.Code);
+        Assert.Equal(200, domino.NoticeBet.callValue);
+        Assert.Null(domino.SendBet);
     }
 
     [Fact]
