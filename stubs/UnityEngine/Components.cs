@@ -66,6 +66,7 @@ namespace UnityEngine
         [SerializeField] bool m_Mute;
         [SerializeField] float m_Volume = 1f;
         bool m_Playing;
+        bool m_Paused;
         float m_StartedAt;
 
         /// <summary>Every clip started on this source, in order, one-shots included.</summary>
@@ -81,11 +82,16 @@ namespace UnityEngine
         public void Play()
         {
             m_Playing = true;
+            m_Paused = false;
             m_StartedAt = Time.time;
             if (m_Clip != null) Played.Add(m_Clip.name);
         }
 
-        public void Stop() { m_Playing = false; }
+        public void Stop() { m_Playing = m_Paused = false; }
+
+        public void Pause() { if (m_Playing) { m_Playing = false; m_Paused = true; } }
+
+        public void UnPause() { if (m_Paused) { m_Playing = true; m_Paused = false; } }
 
         public void PlayOneShot(AudioClip clip) { if (clip != null) Played.Add(clip.name); }
         public void PlayOneShot(AudioClip clip, float volumeScale) => PlayOneShot(clip);
