@@ -41,7 +41,7 @@ public class LoginManager : LMMonoSingleton<LoginManager>
                 account = settings.account,
                 password = settings.password,
                 appId = Application.identifier,
-                language = LMMonoSingleton<LocManager>.GetInstance().GetLanguage(),
+                language = LMMonoSingleton<LocManager>.GetInstance().mLanguage,
             },
         };
         MessageHub.Send(JsonUtility.ToJson(packet), false);
