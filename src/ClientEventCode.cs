@@ -1,12 +1,12 @@
 /// <summary>
 /// The values are numbered in one unbroken run from EVENT_GLOBAL_BEGIN at 0 to EVENT_GLOBAL_END at
-/// 47. Add new codes just before EVENT_GLOBAL_END and raise its value to keep the run unbroken.
+/// 48. Add new codes just before EVENT_GLOBAL_END and raise its value to keep the run unbroken.
 /// </summary>
 public enum ClientEventCode
 {
     /// <summary>
     /// EVENT_GLOBAL_BEGIN and EVENT_GLOBAL_END are range markers, not events. A table indexed by
-    /// code needs EVENT_GLOBAL_END + 1 = 48 slots.
+    /// code needs EVENT_GLOBAL_END + 1 = 49 slots.
     /// </summary>
     EVENT_GLOBAL_BEGIN = 0,
     EVENT_CMD_QUERY_ROOMLIST = 1,
@@ -62,5 +62,6 @@ public enum ClientEventCode
     EVENT_CMD_LOTTERY_WINNERPEOP_GAME40 = 44,
     EVENT_CMD_QUERY_ROOMLIST_GAME42 = 45,
     EVENT_CMD_SHOW_CHAT = 46,
-    EVENT_GLOBAL_END = 47
+    EVENT_CMD_QUERY_MAILBOX = 47,
+    EVENT_GLOBAL_END = 48
 }

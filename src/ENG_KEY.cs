@@ -2,4 +2,9 @@
 public enum ENG_KEY
 {
     MAIL_NEW_INCOME = (int)ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD,
+    #region lobby pages
+    MAILBOX = (int)ClientEventCode.EVENT_CMD_QUERY_MAILBOX,
+    QUERY_TRANS_MSG = (int)ClientEventCode.EVENT_CMD_QUERY_TRANS_MSG,
+    PLAYERCOUNT_AND_JACKPOT = (int)ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT,
+    #endregion
 }

@@ -1,4 +1,15 @@
 /// <summary>Names of the games' resources: the game ids of the lobby tiles and the views of the game pages.</summary>
 public static class GambleResources
 {
+    #region Lobby tiles
+    /// <summary>
+    /// The game a lobby tile stands for: its game id (1 to 1018, the number of the tile's name) as
+    /// the value; None is unset and End a tile with no game.
+    /// </summary>
+    public enum GameName
+    {
+        None = 0,
+        End = 1019,
+    }
+    #endregion
 }

@@ -361,4 +361,35 @@ public partial class GameManager : LMMonoSingleton<GameManager>
         _accSys = _enable;
     }
 
+    #region GAMETYPE_DOWNLOAD
+    /// <summary>The fetches of game content running, by game; they outlast the lobby's tiles.</summary>
+    readonly System.Collections.Generic.Dictionary<string, ContentDelivery.ContentFetch> _curGameFetch = new System.Collections.Generic.Dictionary<string, ContentDelivery.ContentFetch>();
+
+    /// <summary>The program starts with no game's content on this device; each finished fetch adds its game.</summary>
+    void Awake()
+    {
+        _curGameHave = new string[0];
+    }
+
+    /// <summary>The running fetch of the game's content, or null.</summary>
+    internal ContentDelivery.ContentFetch GetGameFetch(string game)
+    {
+        ContentDelivery.ContentFetch fetch;
+        _curGameFetch.TryGetValue(game, out fetch);
+        return fetch;
+    }
+
+    internal void StartGameFetch(string game)
+    {
+        _curGameFetch[game] = ContentDelivery.ContentServer.Fetch(game);
+    }
+
+    /// <summary>The game's fetch is done: its content is on this device.</summary>
+    internal void AddDownloadedGame(string game)
+    {
+        _curGameFetch.Remove(game);
+        Array.Resize(ref _curGameHave, _curGameHave.Length + 1);
+        _curGameHave[_curGameHave.Length - 1] = game;
+    }
+    #endregion
 }

@@ -175,6 +175,19 @@ public class MessageHub : LMMonoSingleton<MessageHub>
                 MailReadStatusHolder mail = new MailReadStatusHolder { MailIsRead = message.Parse<SC_SUBS_QUERY_MAIL_ISREAD>() };
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD, mail);
                 break;
+            #region lobby pages
+            case CommandCode.CMD_QUERY_MAILBOX:
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_QUERY_MAILBOX, message.Parse<SC_CMD_QUERY_MAILBOX>());
+                break;
+            case CommandCode.CMD_QUERY_TRANS_ALL:
+                TransactionQueryHolder trans = new TransactionQueryHolder { QueryTransAll = message.Parse<SC_CMD_QUERY_TRANS_ALL>() };
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_QUERY_TRANS_MSG, trans);
+                break;
+            case CommandCode.CMD_QUERY_ROOMPLAYERCOUNT:
+                RoomPlayerCountEvent count = new RoomPlayerCountEvent { PlayerCount = message.Parse<SC_CMD_QUERY_ROOM_PLAYER_COUNT>() };
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT, count);
+                break;
+            #endregion
         }
     }
 

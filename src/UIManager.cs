@@ -22,6 +22,13 @@ public static class UIManager
     public static string GetTipsPage() { return zv(); }
     #endregion
 
+    #region lobby pages
+    public static string InputNamePage { get { return "UIInputNamePage"; } }
+    public static string SettingPage() { return "UISettingPage"; }
+    public static string MailPage() { return LoginManager.IsVerticalMode ? "UIMailPageForVertical" : "UIMailPage"; }
+    public static string BankRecordPage() { return "UIBankRecordPage"; }
+    #endregion
+
     static GameObject Canvas()
     {
         if (mCanvas == null)

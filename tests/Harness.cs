@@ -26,6 +26,8 @@ static class Harness
         server.Receive();
         server.Send("{\"cmd\":1,\"body\":{\"result\":true,\"isShowCashier\":" + (cashier ? "true" : "false") + ",\"data\":{\"name\":\"" + name + "\",\"id\":\"7\",\"icon\":\"1\",\"coin\":5000}}}");
         Assert.True(Until(() => AppInstance.CurrentState() == "CStateHome"), "no lobby");
+        // The lobby's own queries as it opens: the jackpot, the roulette room count and the mail.
+        for (int i = 0; i < 3; i++) server.Receive();
     }
 
     /// <summary>Runs frames until the condition holds (true) or five seconds pass (false).</summary>
