@@ -137,6 +137,9 @@ public class LobbyTests
         using var server = new TestServer();
         Harness.Login(server);
         server.Send("{\"cmd\":92,\"isHaveUnreadMail\":false,\"unreadMailCount\":0}");
+        server.Send("{\"cmd\":56,\"body\":{\"gameid\":\"7\",\"roomList\":{\"count\":\"1\"}}}");
+        Assert.True(Harness.Until(() => Harness.Text(Lobby + "Casino/Count") == "1"));
+        Assert.Null(Harness.Find("Canvas/UIMessageBoxPage"));
         server.Send("{\"cmd\":92,\"isHaveUnreadMail\":true,\"unreadMailCount\":3}");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIMessageBoxPage") != null));
         Assert.Equal("KEY_UNREAD_MESSAGE_TITLE", Harness.Text("Canvas/UIMessageBoxPage/Title"));
