@@ -10,6 +10,8 @@ namespace v
 		/// <summary>Each game id's root page.</summary>
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
+			{ "25", "UIGame25Root" },
+			{ "40", "UIGame40Root" },
 		};
 
 		string mPage;
