@@ -107,6 +107,8 @@ public class UIGame25Root : MonoBehaviour
         int won = System.Array.IndexOf(Multiples, result.multipleType);
         int n = Multiples.Length;
         m_MultyItem.ApplyResultSymbols(new[] { (won + 1) % n, won, (won + n - 1) % n });
+        // Clears the early stop of the last spin, which StartSpinTween keeps.
+        m_MultyItem.StopAllTweens();
         m_MultyItem.StartSpinTween(true);
         mReelStart = Time.time;
         ShowCanClickStopBtns();

@@ -101,8 +101,12 @@ public class Game25Tests
         Host.Advance(3.1f);
         Host.Execute<IPointerUpHandler>(button, h => h.OnPointerUp(null));
         Assert.False(UIGame25Root.Instance().IsAutoSpin());
+        // With no stop asked this time, the reel runs its full 84 steps.
         SendResult(server, 1, 0);
+        Assert.True(Harness.Until(() => Harness.Find(Root + "/ButtonStop").activeSelf));
+        started = Time.time;
         Assert.True(Harness.Until(() => Harness.Find(Root + "/ButtonSpin").GetComponent<Button>().interactable));
+        Assert.True(Time.time - started > 5f);
         Assert.True(server.Silent());
         Assert.Null(Debug.LastException);
     }
