@@ -171,9 +171,16 @@ public class UIGame40Root : MonoBehaviour, IBetCallback, IRoomView
         btnData = BetButtonMode.none;
         foreach (Game11Item item in m_Items)
         {
-            item.OnReset();
+            ResetRow(item);
         }
         ShowTotal();
+    }
+
+    /// <summary>Clears a row, its pay button let go first: OnReset leaves a blink running on a button it forgets.</summary>
+    void ResetRow(Game11Item item)
+    {
+        item.ReleaseCurrentButton();
+        item.OnReset();
     }
     #endregion
 
@@ -240,7 +247,7 @@ public class UIGame40Root : MonoBehaviour, IBetCallback, IRoomView
             {
                 if (item.GetBetType() == bet.betType)
                 {
-                    item.OnReset();
+                    ResetRow(item);
                 }
             }
             ShowTotal();

@@ -5,8 +5,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class Game40Tests
+public class Game40Tests : System.IDisposable
 {
+    /// <summary>The orientation kept in PlayerPrefs and set on Screen outlives the test; the other tests start without it.</summary>
+    public void Dispose()
+    {
+        PlayerPrefs.DeleteKey("Screen");
+        Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
+    }
+
     const string Root = "Canvas/UIGame40Root";
     const string Row1 = Root + "/Rows/Item1";
 
@@ -102,6 +109,11 @@ public class Game40Tests
         server.Send(Reply(true, ""));
         Assert.True(Harness.Until(() => !Active(row0 + "/ButtonType1/Image")));
         Assert.Equal("50,000", Harness.Text(Root + "/TextCoin"));
+        // A reset while an empty stake blinks stops the blink.
+        TypeStake(row0);
+        Harness.Click(Root + "/ButtonReset");
+        Host.Advance(2f);
+        Assert.False(Active(row0 + "/ButtonBet/TextS"));
         Assert.Null(Debug.LastException);
     }
 
