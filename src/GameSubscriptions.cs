@@ -36,6 +36,7 @@ public struct DominoSubscriptions
     public DominoProto.SC_SUBS_UPDATE_POTLIST UpdatePotList;
     public DominoProto.SC_SUBS_ADD_CHIPS AddChips;
     public DominoProto.SC_SUBS_SHOW_LAST_CARD ShowLastCard;
+    public DominoProto.SC_SUBS_WIN_JACKPOT WinJackpot;
 }
 
 public struct Poker7Subscriptions

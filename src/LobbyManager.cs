@@ -68,4 +68,30 @@ public class LobbyManager : LMMonoSingleton<LobbyManager>
             MainStateMachine.ChangeState(v.CStateHome.Title, false);
         }
     }
+
+    #region GAME5
+    /// <summary>The player's chair in the room entered, or -1 when the player has none.</summary>
+    public int GetCharaterId()
+    {
+        AccountBaseInfo me = LMMonoSingleton<LoginManager>.GetInstance().GetAccountInfo();
+        if (mRoomBody != null && mRoomBody.memberlist != null && me != null)
+        {
+            foreach (RoomMember member in mRoomBody.memberlist)
+            {
+                if (member.id == me.id)
+                {
+                    return member.chair;
+                }
+            }
+        }
+        return -1;
+    }
+
+    /// <summary>Sends the player's action at the table entered: the bet type (1 fold, 2 check, 3 all-in, 4 call) and its amount.</summary>
+    public void OnCSPlay(int betType, long betCount)
+    {
+        DominoProto.CS_SUBS_SEND_BET bet = new DominoProto.CS_SUBS_SEND_BET { betType = betType, betCount = betCount };
+        UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, mRoomBody.gameid, (int)PokerSubscriptionId.SUBS_SEND_BET, JsonUtility.ToJson(bet));
+    }
+    #endregion
 }

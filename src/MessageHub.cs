@@ -175,6 +175,9 @@ public class MessageHub : LMMonoSingleton<MessageHub>
                 MailReadStatusHolder mail = new MailReadStatusHolder { MailIsRead = message.Parse<SC_SUBS_QUERY_MAIL_ISREAD>() };
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD, mail);
                 break;
+            case CommandCode.CMD_CHAT:
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_SHOW_CHAT, message.Parse<SC_CMD_CHAT>().body);
+                break;
         }
     }
 

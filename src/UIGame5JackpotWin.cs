@@ -108,7 +108,7 @@ public class UIGame5JackpotWin : MonoBehaviour
                 mJackpotCountText[i].transform.localPosition = new Vector3(mJackpotCountText[i].transform.localPosition.x, mPositionFromY);
                 // Element i holds the 10^i digit, so element 0 is the ones digit; for 12345,
                 // element 2 shows 3.
-                mJackpotCountText[i].text = (int)((curScore / Mathf.Pow(10, i)) % 10) +"";
+                mJackpotCountText[i].text = (curScore / (long)Mathf.Pow(10, i)) % 10 +"";
                 mJackpotCountText[i].gameObject.SetActive(false);
             }
         }

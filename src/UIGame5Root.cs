@@ -113,7 +113,7 @@ public partial class UIGame5Root : MonoBehaviour
 			// Levels are emptied from the displayed level down while it is not below targetLevel.
 			while (displayedChips >= targetLevel)
 			{
-				if (targetLevel - displayedChips > 1)
+				if (displayedChips - targetLevel > 1)
 				{
 					for (int fallingSlotIndex = 8; fallingSlotIndex >= 1; fallingSlotIndex--)
 					{

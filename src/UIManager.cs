@@ -111,4 +111,16 @@ public static class UIManager
     public static void Request(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     public static void Send(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     #endregion
+
+    #region GAME5
+    public const string Game5ConfirmPage = "UIGame5ConfirmPage";
+
+    public static GameObject OpenPopUp(string name, bool flag) { return bav(name, flag); }
+
+    /// <summary>The object the pages are made under.</summary>
+    public static GameObject GetTopNode() { return Canvas(); }
+
+    /// <summary>Opens the tips page; pages are always made under the top node, so the parent given is that node.</summary>
+    public static GameObject GetTipsTip(GameObject parent, bool flag) { return bav(zv(), flag); }
+    #endregion
 }

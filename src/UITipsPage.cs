@@ -21,6 +21,7 @@ public class UITipsPage : MonoBehaviour
 
     public void SetTips(string msg, float seconds) { cfb(msg, seconds); }
     public void ShowMessageWithAutoClose(string msg, float seconds) { cfb(msg, seconds); }
+    public void Reset(string msg, float seconds) { cfb(msg, seconds); }
 
     IEnumerator CloseAfter(float seconds)
     {

@@ -107,4 +107,34 @@ namespace DominoProto
         public long[] potList;
         public int logicSeq;
     }
+
+    [System.Serializable]
+    public class CS_SUBS_BUY_JACKPOT
+    {
+        public int jackpotVal;
+    }
+
+    [System.Serializable]
+    public class SC_SUBS_BUY_JACKPOT
+    {
+        public bool result;
+        public int jackpotVal;
+    }
+
+    /// <summary>
+    /// Empty body: the command itself is the request.
+    /// </summary>
+    [System.Serializable]
+    public class CS_SUBS_OPEN_RAISE
+    {
+    }
+
+    /// <summary>
+    /// The jackpot pool the server pushes to the table.
+    /// </summary>
+    [System.Serializable]
+    public class SC_SUBS_WIN_JACKPOT
+    {
+        public int val;
+    }
 }

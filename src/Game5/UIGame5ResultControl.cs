@@ -71,9 +71,8 @@ namespace Game5
             {
                 foreach (JackpotRes jackpotRes in mCompRes.AllJackpotWinRes)
                 {
-                    // This match uses the user id, while the jackpot display matches on the
-                    // character id.
-                    if (jackpotRes.CharId == LobbyManager.GetInstance().GetUserId() && jackpotRes.winJetton >= jackpotMinScore)
+                    // CharId is a chair, matched as the jackpot display matches it.
+                    if (jackpotRes.CharId == LobbyManager.GetInstance().GetCharaterId() && jackpotRes.winJetton >= jackpotMinScore)
                     {
                         isBigWin = true;
                     }

@@ -72,6 +72,13 @@ namespace UnityEngine
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
     }
 
+    /// <summary>The device's vibrator: counts the vibrations asked for.</summary>
+    public static class Handheld
+    {
+        public static int Vibrations { get; private set; }
+        public static void Vibrate() { Vibrations++; }
+    }
+
     public enum ScreenOrientation
     {
         Portrait = 1,
