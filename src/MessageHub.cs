@@ -188,6 +188,9 @@ public class MessageHub : LMMonoSingleton<MessageHub>
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT, count);
                 break;
             #endregion
+            case CommandCode.CMD_CHAT:
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_SHOW_CHAT, message.Parse<SC_CMD_CHAT>().body);
+                break;
         }
     }
 
