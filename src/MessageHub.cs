@@ -26,6 +26,7 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "4", new KeyValuePair<Type, Type>(typeof(TexasPokerSubscriptions), typeof(PokerSubscriptionId)) },
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
+        { "42", new KeyValuePair<Type, Type>(typeof(GapleMessageCache), typeof(SubscriptionCodeLobby)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();
@@ -175,6 +176,9 @@ public class MessageHub : LMMonoSingleton<MessageHub>
                 MailReadStatusHolder mail = new MailReadStatusHolder { MailIsRead = message.Parse<SC_SUBS_QUERY_MAIL_ISREAD>() };
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD, mail);
                 break;
+            case CommandCode.CMD_CHAT:
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_SHOW_CHAT, message.Parse<SC_CMD_CHAT>().body);
+                break;
         }
     }
 
@@ -197,13 +201,14 @@ public class MessageHub : LMMonoSingleton<MessageHub>
     }
 
     /// <summary>
-    /// The game's holder with Code set to the sub-command and, where the code's name is SUBS_X and
-    /// the holder has a field of the game's SC_SUBS_X, that field parsed from the private data.
+    /// The game's holder with Code (CommandId in Game 42's) set to the sub-command and, where the
+    /// code's name is SUBS_X and the holder has a field of the game's SC_SUBS_X, that field parsed
+    /// from the private data.
     /// </summary>
     static object FillHolder(Type holderType, Type codes, SC_CMD_GAME_MESSAGE envelope)
     {
         object holder = Activator.CreateInstance(holderType);
-        holderType.GetField("Code").SetValue(holder, envelope.subcmd);
+        (holderType.GetField("Code") ?? holderType.GetField("CommandId")).SetValue(holder, envelope.subcmd);
         string name = Enum.IsDefined(codes, envelope.subcmd) ? "SC_" + Enum.GetName(codes, envelope.subcmd) : null;
         foreach (FieldInfo field in holderType.GetFields())
         {

@@ -111,4 +111,21 @@ public static class UIManager
     public static void Request(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     public static void Send(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     #endregion
+
+    #region GAME42
+    /// <summary>
+    /// Game 42's profile popup and result page, opened and closed as pages. The group argument names
+    /// the game's assets; every view sits under UI/ here.
+    /// </summary>
+    public const string page_profile = "UIGame42ProfilePage";
+    public const string UIRoot = "UIGame42ResultPage";
+    public static GameObject AddPage(string name, string group) { return bav(name, false); }
+    public static void RemovePage(string name) { baq(name); }
+    public static GameObject GetPrefab(string name, string group) { return bav(name, false); }
+    public static void DestroyPrefab(string name) { baq(name); }
+
+    /// <summary>A player's head picture by its icon id (Resources "Head/head_&lt;id&gt;").</summary>
+    public static Sprite GetHeadSprite(int id) { return Resources.Load<Sprite>("Head/head_" + id); }
+    public static Sprite GetPortrait(int id) { return GetHeadSprite(id); }
+    #endregion
 }

@@ -7,6 +7,7 @@ public class UIWhirlScp : MonoBehaviour
     {
         Horizontal,
         Vertical,
-        Left,
+        /// <summary>Landscape turned left: laid out as Horizontal (Game 42's hand reads it as the H layout).</summary>
+        Left = Horizontal,
     }
 }

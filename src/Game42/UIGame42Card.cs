@@ -543,6 +543,64 @@ namespace Game42
             return (this.transform as RectTransform).sizeDelta / 2f;
         }
 
+        #region Callers' names
+        // The table's names.
+        internal static int[] glj(int value) { return ToDigitArray(value); }
+        internal int glf() { return this.Tens; }
+        internal int glg() { return this.Units; }
+        internal void glk() { Show(); }
+        internal void gll() { Deactivate(); }
+        internal void glp() { ShowFront(); }
+        internal void glr() { ShowFrontMask(); }
+        internal void gls() { ShowFrontLightMask(); }
+        internal void glt() { ShowLightMask(); }
+        internal void glu() { Conceal(); }
+        internal void glv(int value) { ShowValue(value); }
+        internal void glw() { SwapDigits(); }
+        internal void glx(Vector2 position) { SetAnchoredPosition(position); }
+        internal void gly(Vector3 position) { SetPosition(position); }
+        internal Tweener glz(Vector2 position, float duration) { return TweenAnchoredPosition(position, duration); }
+        internal Vector2 gmb() { return GetAnchoredPosition(); }
+        internal Vector2 gmc() { return GetPosition(); }
+        internal void gme(Vector3 angles) { SetEulerAngles(angles); }
+        internal Tweener gmf(Vector3 angles, float duration) { return TweenEulerAngles(angles, duration); }
+        internal void gmg(Vector3 scale) { SetScale(scale); }
+        internal Vector3 gmh() { return GetScale(); }
+        internal Tweener gmi(Vector3 scale, float duration) { return TweenScale(scale, duration); }
+        internal Vector2 gmj() { return GetHalfSize(); }
+
+        // The hand's names. A tile can be dragged while its touch is enabled; a disabled one is dimmed.
+        private bool touchEnabled;
+        internal void SetCardActive() { Show(); }
+        internal void SetCardInactive() { Deactivate(); }
+        internal bool CardActive() { return IsActive(); }
+        internal void ShowCard() { ShowFront(); }
+        internal void SetCardIndex(int value) { ShowValue(value); }
+        internal int GetCardIndex() { return this.CardValue; }
+        internal int GetCardLow() { return this.Tens; }
+        internal int GetCardHigh() { return this.Units; }
+        internal void SetItemTouchEnable() { this.touchEnabled = true; ShowFront(); }
+        internal void SetItemTouchDisEnable() { this.touchEnabled = false; ShowFrontMask(); }
+        internal bool CanDrag() { return this.touchEnabled; }
+        internal void OnCardPrepareDrag() { ShowFrontLightMask(); }
+        internal void SetLocalPosition(Vector2 position) { SetAnchoredPosition(position); }
+        internal Vector2 GetLocalPosition() { return GetAnchoredPosition(); }
+        internal void SetLocalEulerAngle(Vector3 angles) { SetEulerAngles(angles); }
+        internal void SetLocalScale(Vector3 scale) { SetScale(scale); }
+        /// <summary>Half the tile's size: the hand lifts a tile onto the table past twice its y.</summary>
+        internal Vector2 GetWorldScale() { return GetHalfSize(); }
+        internal Tween SetLerpPosition(Vector2 position, float duration) { return TweenAnchoredPosition(position, duration); }
+
+        // The deck tracker's and the result rows' names.
+        internal void SetCardInfo(int value) { ShowValue(value); }
+        internal void SetCanDisColor() { ShowFront(); }
+        internal void SetCannotDisColor() { ShowFrontMask(); }
+        internal void SetCardVal(int value) { ShowValue(value); }
+        internal void SetViewActive() { Show(); }
+        internal void SetCardFaceUp() { ShowFront(); }
+        internal void SetCardViewInactive() { Deactivate(); }
+        #endregion
+
         private void ApplyFace(CardFace state)
         {
             // The state is stored before the layers are toggled, so IsFront reflects the request

@@ -456,9 +456,10 @@ namespace Game42
         }
 
         /// <summary>
-        /// Maps a pointer x to a slot index within the display list. Each stored slot x is its
-        /// local position plus half a card width. With pPos 40 and width 70, three cards give 75,
-        /// 145 and 215, and x = 150 gives index 2. The result is always clamped to Count - 1.
+        /// Maps a pointer x to a slot index within the display list. Each stored slot x is the world
+        /// x of its local position plus half a card width. With pPos 40, width 70 and the hand at
+        /// x 0, three cards give 75, 145 and 215, and x = 150 gives index 2. The result is always
+        /// clamped to Count - 1.
         /// </summary>
         private int GetToPst(Vector3 dragPoint)
         {
@@ -648,7 +649,7 @@ namespace Game42
                 {
                     _cardPstLst.Add(pPos + distanxe * i);
                     m_CardDragAry[i].SetLocalPosition(_cardPstLst[i]);
-                    _cardWorldPst.Add(m_CardDragAry[i].GetLocalPosition() + halfW);
+                    _cardWorldPst.Add(m_CardDragAry[i].transform.parent.TransformPoint(m_CardDragAry[i].GetLocalPosition() + halfW));
                 }
 
                 // The table-drag threshold scales with card and canvas scale, so it replaces the
@@ -751,7 +752,7 @@ namespace Game42
                 {
                     _cardPstLst.Add(pPos + distanxe * i);
                     m_CardDragAry[i].SetLocalPosition(_cardPstLst[i]);
-                    _cardWorldPst.Add(m_CardDragAry[i].GetLocalPosition() + halfW);
+                    _cardWorldPst.Add(m_CardDragAry[i].transform.parent.TransformPoint(m_CardDragAry[i].GetLocalPosition() + halfW));
                 }
             }
 
@@ -906,7 +907,7 @@ namespace Game42
                 {
                     _cardPstLst.Add(pPos + distanxe * i);
                     m_CardDragAry[i].SetLocalPosition(_cardPstLst[i]);
-                    _cardWorldPst.Add(m_CardDragAry[i].GetLocalPosition() + halfW);
+                    _cardWorldPst.Add(m_CardDragAry[i].transform.parent.TransformPoint(m_CardDragAry[i].GetLocalPosition() + halfW));
                 }
             }
 
@@ -1131,7 +1132,7 @@ namespace Game42
                 {
                     _cardPstLst.Add(pPos + distanxe * i);
                     m_CardDragAry[i].SetLocalPosition(_cardPstLst[i]);
-                    _cardWorldPst.Add(m_CardDragAry[i].GetLocalPosition() + halfW);
+                    _cardWorldPst.Add(m_CardDragAry[i].transform.parent.TransformPoint(m_CardDragAry[i].GetLocalPosition() + halfW));
                 }
 
                 _cardHeight = m_CardDragAry[0].GetWorldScale().y * 2 * transform.lossyScale.y;

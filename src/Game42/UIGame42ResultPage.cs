@@ -295,7 +295,7 @@ namespace Game42
 					(pResMsg.AllPlayerCmpRes[i].CharId == pResMsg.winChair)
 					? (pResMsg.winJetton)                         // winloss
 					: (-1 * pResMsg.loseJetton),                  // winloss
-					(pResMsg.AllPlayerCmpRes[i].CharId == meIdx) // text color
+					(i == meIdx)                                  // text color (meIdx is a row index)
 						? m_ItemTxtIsMeColor
 						: m_ItemTxtNotMeColor);
 

@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Text.Json;
+using ClientProto;
+using GAPLEProto;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Game 42 (Gaple): the table page driven by the server's replies.</summary>
+public class Game42Tests
+{
+    const string Page = "Canvas/UIGame42Root/";
+    const string H = Page + "Table/ContentH/";
+
+    /// <summary>Logs in (account "7") and enters game 42; its page has run Start.</summary>
+    static void Enter(TestServer server)
+    {
+        Harness.Login(server);
+        server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"42\",\"roomid\":\"g1\"}}");
+        Assert.True(Harness.Until(() => Harness.Find(Page) != null));
+        Host.Frame();
+    }
+
+    /// <summary>A game-42 reply; the body is written with ' for ".</summary>
+    static void Reply(TestServer server, int subcmd, string body)
+    {
+        server.Send("{\"cmd\":11,\"gameid\":\"42\",\"subcmd\":" + subcmd + ",\"body\":{\"privatedata\":" + JsonSerializer.Serialize(body.Replace('\'', '"')) + "}}");
+    }
+
+    static string C(int card, int type) => "{'card':" + card + ",'connectType':" + type + "}";
+
+    /// <summary>The table: Ann (me, chair 0, the hand given), Bob (chair 1, lacking 3 1 5), Cid (chair 2), chair 3 empty.</summary>
+    static void Status(TestServer server, string hand, string mid, string left = "[]", string right = "[]", string notice = "null")
+    {
+        Reply(server, 6, "{'chairStatusList':[" +
+            "{'charId':0,'bIsSet':true,'playerid':'7','playerNickName':'Ann','icon':3,'totalJetton':5000,'cardCount':7,'isPlaying':true,'holeCards':" + hand + "}," +
+            "{'charId':1,'bIsSet':true,'playerid':'8','playerNickName':'Bob','icon':4,'totalJetton':1200,'cardCount':6,'isPlaying':true,'lackPoints':[3,1,5]}," +
+            "{'charId':2,'bIsSet':true,'playerid':'9','playerNickName':'Cid','icon':5,'totalJetton':800,'cardCount':7,'isPlaying':true}," +
+            "{'charId':3,'bIsSet':false}]," +
+            "'isHidden':" + (mid == "null" ? "true" : "false") + ",'midCard':" + mid + ",'leftCards':" + left + ",'rightCards':" + right +
+            ",'myAllPackageMoney':9000,'noticeBet':" + notice + "}");
+    }
+
+    static GameObject Go(string path) => Harness.Find(path);
+    static Vector2 At(string path) => ((RectTransform)Go(path).transform).anchoredPosition;
+    static bool Shown(string path) => Go(path) != null && Go(path).activeInHierarchy;
+    static string[] Played() => LMMonoSingleton<SoundManager>.GetInstance().GetComponents<AudioSource>().SelectMany(a => a.Played).ToArray();
+
+    [Fact]
+    public void TableSnapshotLaysOutTheChainAndTheTrackerCountsWhatIsLeft()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        Status(server, "[1,16,22,33,36,45,55]", C(66, 1),
+            "[" + C(46, 2) + "," + C(44, 1) + "," + C(24, 2) + "," + C(23, 2) + "," + C(13, 2) + "," + C(12, 2) + "]",
+            "[" + C(56, 2) + "," + C(25, 2) + "," + C(15, 2) + "," + C(35, 2) + "," + C(34, 2) + "," + C(26, 2) + "]");
+        Assert.True(Harness.Until(() => Go(H + "66") != null));
+
+        // The mid double stands at the centre; the left line steps left (a double standing, one unit)
+        // and turns up; the right line steps right and turns down.
+        Assert.Equal(Vector2.zero, At(H + "66"));
+        Assert.Equal(new Vector2(32, 64), ((RectTransform)Go(H + "66").transform).sizeDelta);
+        Assert.Equal(new Vector2(-48, 0), At(H + "46"));
+        Assert.Equal(new Vector2(-96, 0), At(H + "44"));
+        Assert.Equal(new Vector2(32, 64), ((RectTransform)Go(H + "44").transform).sizeDelta);
+        Assert.Equal(new Vector2(-272, 0), At(H + "13"));
+        Assert.Equal(new Vector2(-288, 48), At(H + "12"));
+        Assert.Equal(new Vector2(32, 64), ((RectTransform)Go(H + "12").transform).sizeDelta);
+        Assert.Equal(new Vector2(304, 0), At(H + "34"));
+        Assert.Equal(new Vector2(320, -48), At(H + "26"));
+        Assert.Equal(new Vector2(-288, 48), At(Page + "Table/ContentV/12"));
+        Assert.True(Shown(H + "12/Front") && !Shown(H + "12/Mask"));
+        Image tens = Go(H + "46/Front/Tens").GetComponent<Image>();
+        Assert.Equal("g42_point_3", tens.sprite.name);
+        Assert.False(Go(Page + "Seat0/Hand/Drag/1/Front/Tens").GetComponent<Image>().enabled);
+
+        // Pips seen in the hand and on the table: 6 seven times, 0 once (tile 01), 4 six times.
+        Assert.Equal("1", Harness.Text(Page + "Table/Tracker/Root/P6/Count/Change"));
+        Host.Advance(1.6f);
+        Assert.Equal("1", Harness.Text(Page + "Table/Tracker/Root/P6/Count"));
+        Assert.Equal("7", Harness.Text(Page + "Table/Tracker/Root/P0/Count"));
+        Assert.Equal("2", Harness.Text(Page + "Table/Tracker/Root/P4/Count"));
+        Assert.Equal(new Vector2(12, 0), At(Page + "Table/Tracker/Root"));
+        Assert.Null(Debug.LastException);
+    }
+}
