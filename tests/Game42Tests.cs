@@ -83,4 +83,45 @@ public class Game42Tests
         Assert.Equal(new Vector2(12, 0), At(Page + "Table/Tracker/Root"));
         Assert.Null(Debug.LastException);
     }
+
+    [Fact]
+    public void HandMarksPlayableTilesReordersByDragAndPlaysATileDroppedOnTheTable()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string Hand = Page + "Seat0/Hand/Drag/";
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Go(Hand + "16") != null));
+        Host.Frame();
+        // Slot i at local (40 + 70i, 0); the hand sits at (-280, -300).
+        Assert.Equal(new Vector2(180, 0), At(Hand + "1"));
+
+        // Below the lift height a drag reorders: tile 1 dropped on the second slot (by world x) goes second.
+        Assert.True(Host.Drag(Go(Hand + "1"), new Vector2(-100, -300), new Vector2(-150, -300)));
+        Host.Advance(0.5f);
+        Assert.Equal(new Vector2(40, 0), At(Hand + "16"));
+        Assert.Equal(new Vector2(110, 0), At(Hand + "1"));
+        Assert.Equal(new Vector2(180, 0), At(Hand + "23"));
+        Assert.True(server.Silent());
+
+        // My turn with 6 at both ends: tiles with a 6 are lit, the others dimmed.
+        Reply(server, 2, "{'iCharId':0,'isFirst':false,'leftPoint':6,'rightPoint':6}");
+        Assert.True(Harness.Until(() => Shown(Hand + "23/Mask")));
+        Assert.False(Shown(Hand + "16/Mask"));
+
+        // Dropped near the left end, tile 16 flies there and the play is sent.
+        Assert.True(Host.Drag(Go(Hand + "16"), new Vector2(-240, -300), new Vector2(-60, 40)));
+        CS_CMD_GAME_MESSAGE sent = server.Receive<CS_CMD_GAME_MESSAGE>();
+        Assert.Equal("42", sent.gameid);
+        Assert.Equal(3, sent.subcmd);
+        CS_SUBS_SEND_BET bet = JsonUtility.FromJson<CS_SUBS_SEND_BET>(sent.body.privatedata);
+        Assert.Equal(16, bet.card);
+        Assert.True(bet.isLeft);
+        Assert.Equal(new Vector2(-48, 0), At(H + "16"));
+        Assert.True(Shown(H + "16/Front") && !Shown(H + "16/Light"));
+        Assert.False(Shown(Hand + "16"));
+        Assert.Contains("game_turn", Played());
+        Assert.Equal(new[] { 1, 23, 45, 55, 22, 33 }, UIGame42Root.Instance.hav());
+        Assert.Null(Debug.LastException);
+    }
 }

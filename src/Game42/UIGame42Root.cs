@@ -65,7 +65,7 @@ internal class UIGame42Root : MonoBehaviour
             m_Seats[i].Hand.SetForwardAndLayout(m_Forward);
             m_Seats[i].Head.onClick.AddListener(() => ShowProfile(seat));
         }
-        MyHand.onDragEndCardSync = cards => mMyCards = cards;
+        MyHand.onDragEndCardSync = SetMyCards;
     }
 
     void OnDestroy()
@@ -149,10 +149,13 @@ internal class UIGame42Root : MonoBehaviour
         }
     }
 
+    /// <summary>The player's hand in its order, one tile a slot; a turn in progress keeps its marks.</summary>
     void SetMyCards(int[] cards)
     {
         mMyCards = cards;
         MyHand.SetHandCards(cards);
+        MyHand.RefreshCardLayout();
+        MyHand.ResumeMyDragTurn();
     }
 
     /// <summary>The player's turn marks the tiles that fit the ends; another's turn ends the player's.</summary>
