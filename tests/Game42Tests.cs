@@ -124,4 +124,51 @@ public class Game42Tests
         Assert.Equal(new[] { 1, 23, 45, 55, 22, 33 }, UIGame42Root.Instance.hav());
         Assert.Null(Debug.LastException);
     }
+
+    [Fact]
+    public void AnotherPlayersPlayFliesFromTheirSeatOntoTheChainWithItsSound()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Go(H + "66") != null));
+        Assert.Equal("6", Harness.Text(Page + "Seat1/Hand/Count/Bg/Num"));
+        GameObject fly = Go(H + "CardFlyH"); // renamed to the tile it carries
+
+        Reply(server, 3, "{'iCharId':1,'card':56,'isLeft':false,'leftCardCount':5,'midCard':" + C(66, 1) + ",'leftCards':[],'rightCards':[" + C(56, 3) + "]}");
+        Assert.True(Harness.Until(() => fly.activeSelf));
+        Assert.Contains("poker_play", Played());
+        Assert.False(Shown(H + "56/Front"));
+        Assert.Equal("5", Harness.Text(Page + "Seat1/Hand/Count/Bg/Num"));
+        Host.Advance(2f);
+        Assert.False(fly.activeSelf);
+        Assert.Equal(new Vector2(48, 0), At(H + "56"));
+        Assert.True(Shown(H + "56/Front"));
+        Assert.False(Go(Page + "Seat1/Hand/Count/Fly").activeSelf); // the seat's fly card, put at its counter
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void DeckTrackerOpensAPipsTilesAndClosesOnTheMask()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string T = Page + "Table/Tracker/";
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1), "[" + C(46, 2) + "]");
+        Assert.True(Harness.Until(() => Go(H + "46") != null));
+
+        Harness.Click(T + "Root/P6");
+        Assert.True(Shown(T + "Root/info") && Shown(T + "Mask"));
+        Assert.True(Go(T + "Root/roo_select/S6").GetComponent<Image>().enabled);
+        Assert.False(Go(T + "Root/roo_select/S5").GetComponent<Image>().enabled);
+        // The pip's seven tiles: those on the table dimmed, those still in hands (mine or not) lit.
+        Transform info = Go(T + "Root/info").transform;
+        Assert.Equal(new[] { "6", "16", "26", "36", "46", "56", "66" }, Enumerable.Range(0, 7).Select(i => info.GetChild(i).name));
+        Assert.Equal(new[] { false, false, false, false, true, false, true }, Enumerable.Range(0, 7).Select(i => info.GetChild(i).Find("Mask").gameObject.activeSelf));
+
+        Harness.Click(T + "Mask");
+        Assert.False(Shown(T + "Root/info") || Shown(T + "Mask"));
+        Assert.False(Go(T + "Root/roo_select/S6").GetComponent<Image>().enabled);
+        Assert.Null(Debug.LastException);
+    }
 }
