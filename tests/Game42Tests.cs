@@ -171,4 +171,52 @@ public class Game42Tests
         Assert.False(Go(T + "Root/roo_select/S6").GetComponent<Image>().enabled);
         Assert.Null(Debug.LastException);
     }
+
+    [Fact]
+    public void SeatsShowLackingPipsTalkAndTheProfilePopup()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string Bob = Page + "Seat1/";
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Shown(Bob + "Lack")));
+
+        // Bob lacks 3, 1 and 5: sorted, one image each, centred in a row of up to four.
+        Assert.Equal(new[] { "g42_lack_1", "g42_lack_3", "g42_lack_5" }, Enumerable.Range(0, 3).Select(i => Go(Bob + "Lack/L" + i).GetComponent<Image>().sprite.name));
+        Assert.Equal(new[] { -32f, 0f, 32f }, Enumerable.Range(0, 3).Select(i => At(Bob + "Lack/L" + i).x));
+        Assert.False(Shown(Bob + "Lack/L3"));
+
+        // Talk: text in Bob's bubble, an emoticon (like/dislike, type 0) in Cid's.
+        server.Send("{\"cmd\":17,\"body\":{\"playerId\":\"8\",\"content\":{\"type\":1,\"tent\":\"Good game\"}}}");
+        server.Send("{\"cmd\":17,\"body\":{\"playerId\":\"9\",\"content\":{\"type\":0,\"tent\":\"like\"}}}");
+        Assert.True(Harness.Until(() => Shown(Page + "Seat2/Talk")));
+        Assert.Equal("Good game", Harness.Text(Bob + "Talk/Word"));
+        Assert.False(Shown(Bob + "Talk/Emotion"));
+        Assert.Equal("like_01", Go(Page + "Seat2/Talk/Emotion").GetComponent<Image>().sprite.name);
+        Assert.Equal(2, Go(Page + "Seat2/Talk/Emotion").GetComponent<UISpriteAnimation>().SpriteFrames.Count);
+        Host.Advance(3.2f);
+        Assert.False(Shown(Bob + "Talk"));
+
+        // Bob's head opens his profile (no total for another player); closing removes the page.
+        const string Profile = "Canvas/UIGame42ProfilePage/";
+        Harness.Click(Bob + "head");
+        Assert.Equal("Bob", Harness.Text(Profile + "RootH/Name"));
+        Assert.Equal("1,200", Harness.Text(Profile + "RootV/Cur/Txt"));
+        Assert.Equal("head_4", Go(Profile + "RootH/head").GetComponent<Image>().sprite.name);
+        Assert.False(Shown(Profile + "RootH/Total"));
+        Assert.Equal(new Vector2(0, -315), At(Profile + "RootV/Cur"));
+        Host.Advance(0.7f);
+        Assert.Equal(new Vector2(25, 0), At(Profile + "RootH"));
+        Harness.Click(Profile + "RootH/Close");
+        Assert.Contains("ui_model_pop_close", Played());
+        Assert.Contains("uiclose", Played());
+        Host.Advance(0.7f);
+        Assert.Null(Go(Profile));
+
+        // My own head shows my total too.
+        Harness.Click(Page + "Seat0/head");
+        Assert.Equal("9,000", Harness.Text(Profile + "RootH/Total/Txt"));
+        Assert.Equal(new Vector2(-120, -315), At(Profile + "RootV/Cur"));
+        Assert.Null(Debug.LastException);
+    }
 }
