@@ -219,4 +219,48 @@ public class Game42Tests
         Assert.Equal(new Vector2(-120, -315), At(Profile + "RootV/Cur"));
         Assert.Null(Debug.LastException);
     }
+
+    static string Result(int winMultiple, int ms, string me = "7") =>
+        "{'winMultiple':" + winMultiple + ",'stepNeedTime':" + ms + ",'winChair':1,'winJetton':900,'loseJetton':300,'AllPlayerCmpRes':[" +
+        "{'CharId':1,'playerid':'8','nickName':'Bob','holeCards':[]},{'CharId':0,'playerid':'" + me + "','nickName':'Ann','holeCards':[1,23]}]}";
+
+    [Fact]
+    public void ResultPageShowsTheWinTypeThenTheRowsCountsDownAndStandUpLeaves()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string R = "Canvas/UIGame42ResultPage/";
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Reply(server, 4, Result(2, 7500));
+        Assert.True(Harness.Until(() => Go(R) != null));
+        Assert.True(Shown(R + "Step1/Type1") && !Shown(R + "Step1/Type0") && !Shown(R + "Step2"));
+        Assert.Equal("8", Harness.Text(R + "Step2/Panel/CountDown"));
+
+        Host.Advance(4.3f);
+        Assert.True(Shown(R + "Step2/Panel") && !Shown(R + "Step1"));
+        Assert.Equal("4", Harness.Text(R + "Step2/Panel/CountDown"));
+        // Bob won (+900, badge); my row (the second) is in my colour, his is not.
+        Assert.Equal("Bob", Harness.Text(R + "Step2/Panel/Item0/txt_name"));
+        Assert.Equal("+900", Harness.Text(R + "Step2/Panel/Item0/txt_winlose"));
+        Assert.True(Shown(R + "Step2/Panel/Item0/img_win"));
+        Assert.Equal("-300", Harness.Text(R + "Step2/Panel/Item1/txt_winlose"));
+        Assert.False(Shown(R + "Step2/Panel/Item1/img_win"));
+        Assert.Equal(new Color(1, 0.85f, 0.2f, 1), Go(R + "Step2/Panel/Item1/txt_winlose").GetComponent<Text>().color);
+        Assert.Equal(new Color(1, 1, 1, 1), Go(R + "Step2/Panel/Item0/txt_winlose").GetComponent<Text>().color);
+        Assert.Equal("head_3", Go(R + "Step2/Panel/Item1/head").GetComponent<Image>().sprite.name);
+        Assert.Equal(new[] { true, true, false }, Enumerable.Range(0, 3).Select(i => Go(R + "Step2/Panel/Item1/card").transform.GetChild(i).gameObject.activeSelf));
+        Assert.False(Shown(R + "Step2/Panel/Item2"));
+        Assert.Equal(104, Go(R + "Step1").GetComponent<Canvas>().sortingOrder);
+
+        Harness.Click(R + "Step2/Panel/StandUp");
+        Assert.Equal(30, server.Receive<CS_CMD_ROOM_STANDUP>().cmd);
+        Assert.Null(Go(R));
+
+        // Left alone, the page closes when its time is up.
+        Reply(server, 4, Result(1, 1000));
+        Assert.True(Harness.Until(() => Go(R) != null));
+        Host.Advance(1.2f);
+        Assert.Null(Go(R));
+        Assert.Null(Debug.LastException);
+    }
 }
