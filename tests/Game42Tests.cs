@@ -42,6 +42,8 @@ public class Game42Tests
     }
 
     static GameObject Go(string path) => Harness.Find(path);
+    /// <summary>The shown tile of that value on the landscape table (hidden pooled ones keep their names).</summary>
+    static GameObject Laid(string name) => Go(H).transform.Cast<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name && g.activeSelf);
     static Vector2 At(string path) => ((RectTransform)Go(path).transform).anchoredPosition;
     static bool Shown(string path) => Go(path) != null && Go(path).activeInHierarchy;
     static string[] Played() => LMMonoSingleton<SoundManager>.GetInstance().GetComponents<AudioSource>().SelectMany(a => a.Played).ToArray();
@@ -109,16 +111,17 @@ public class Game42Tests
         Assert.True(Harness.Until(() => Shown(Hand + "23/Mask")));
         Assert.False(Shown(Hand + "16/Mask"));
 
-        // Dropped near the left end, tile 16 flies there and the play is sent.
-        Assert.True(Host.Drag(Go(Hand + "16"), new Vector2(-240, -300), new Vector2(-60, 40)));
+        // Dropped nearer the right end (on the landscape layout), tile 16 flies there and the play is sent.
+        Assert.True(Host.Drag(Go(Hand + "16"), new Vector2(-240, -300), new Vector2(30, 60)));
         CS_CMD_GAME_MESSAGE sent = server.Receive<CS_CMD_GAME_MESSAGE>();
         Assert.Equal("42", sent.gameid);
         Assert.Equal(3, sent.subcmd);
         CS_SUBS_SEND_BET bet = JsonUtility.FromJson<CS_SUBS_SEND_BET>(sent.body.privatedata);
         Assert.Equal(16, bet.card);
-        Assert.True(bet.isLeft);
-        Assert.Equal(new Vector2(-48, 0), At(H + "16"));
-        Assert.True(Shown(H + "16/Front") && !Shown(H + "16/Light"));
+        Assert.False(bet.isLeft);
+        Assert.Equal(new Vector2(48, 0), ((RectTransform)Laid("16").transform).anchoredPosition);
+        Assert.True(Laid("16").transform.Find("Front").gameObject.activeSelf && !Laid("16").transform.Find("Light").gameObject.activeSelf);
+        Assert.Equal("g42_point_5", Laid("16").transform.Find("Front/Tens").GetComponent<Image>().sprite.name); // reversed: 6 faces the 6
         Assert.False(Shown(Hand + "16"));
         Assert.Contains("game_turn", Played());
         Assert.Equal(new[] { 1, 23, 45, 55, 22, 33 }, UIGame42Root.Instance.hav());
@@ -261,6 +264,62 @@ public class Game42Tests
         Assert.True(Harness.Until(() => Go(R) != null));
         Host.Advance(1.2f);
         Assert.Null(Go(R));
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void PlayRulesFirstTileToTheMiddleConfirmedWithoutFlightAndOnlyFittingTilesDrag()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string Hand = Page + "Seat0/Hand/Drag/";
+        GameObject fly = Go(H + "CardFlyH");
+        Status(server, "[16,23,1,45,55,22,33]", "null", notice: "{'iCharId':0,'isFirst':true}");
+        Assert.True(Harness.Until(() => Go(Hand + "23") != null));
+
+        // A drag kept in the hand on my turn leaves no trial tile on the table and sends nothing.
+        Assert.True(Host.Drag(Go(Hand + "23"), new Vector2(-170, -300), new Vector2(-100, -300)));
+        Host.Advance(0.5f);
+        Assert.Null(Laid("23"));
+        Assert.True(server.Silent());
+
+        // The first tile goes to the middle.
+        Assert.True(Host.Drag(Go(Hand + "23"), new Vector2(-100, -300), new Vector2(0, 30)));
+        CS_SUBS_SEND_BET bet = JsonUtility.FromJson<CS_SUBS_SEND_BET>(server.Receive<CS_CMD_GAME_MESSAGE>().body.privatedata);
+        Assert.Equal(23, bet.card);
+        Assert.False(bet.isLeft);
+        Assert.Equal(Vector2.zero, ((RectTransform)Laid("23").transform).anchoredPosition);
+
+        // The server's confirmation of my own play lays it with no flight.
+        Reply(server, 3, "{'iCharId':0,'card':23,'isLeft':false,'leftCardCount':6,'midCard':" + C(23, 2) + ",'leftCards':[],'rightCards':[]}");
+        Reply(server, 2, "{'iCharId':1}");
+        Reply(server, 2, "{'iCharId':0,'isFirst':false,'leftPoint':2,'rightPoint':3}");
+        Assert.True(Harness.Until(() => Shown(Hand + "16/Mask")));
+        Assert.False(fly.activeSelf);
+        Assert.Equal(Vector2.zero, ((RectTransform)Laid("23").transform).anchoredPosition);
+        Assert.True(Laid("23").transform.Find("Front").gameObject.activeSelf);
+
+        // A tile that fits neither end does not drag.
+        Assert.True(Host.Drag(Go(Hand + "16"), new Vector2(-240, -300), new Vector2(0, 30)));
+        Assert.True(server.Silent());
+        Assert.True(Shown(Hand + "16"));
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void ResultPageWithoutMeHasNoStandUpAndAnUnknownWinTypeClosesIt()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string R = "Canvas/UIGame42ResultPage/";
+        Reply(server, 4, Result(1, 9000, "20"));
+        Assert.True(Harness.Until(() => Go(R) != null));
+        Assert.False(Go(R + "Step2/Panel/StandUp").activeSelf);
+        Assert.Equal(new Vector2(0, -260), At(R + "Step2/Panel/CarryOn"));
+        Assert.Equal(new Color(1, 1, 1, 1), Go(R + "Step2/Panel/Item1/txt_winlose").GetComponent<Text>().color);
+
+        Reply(server, 4, Result(4, 9000));
+        Assert.True(Harness.Until(() => Go(R) == null));
         Assert.Null(Debug.LastException);
     }
 }
