@@ -12,4 +12,11 @@ public static class GambleResources
         End = 1019,
     }
     #endregion
+
+    #region GAME42
+    /// <summary>A game's asset group, named when one of its pages is opened.</summary>
+    public enum GameType { Gaple }
+    /// <summary>A game's resource group, named when one of its prefabs is made.</summary>
+    public enum ResourceType { Gaple }
+    #endregion
 }

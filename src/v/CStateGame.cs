@@ -11,6 +11,7 @@ namespace v
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
 			{ "5", "UIGame5Root" },
+			{ "42", "UIGame42Root" },
 		};
 
 		string mPage;
