@@ -26,6 +26,7 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "4", new KeyValuePair<Type, Type>(typeof(TexasPokerSubscriptions), typeof(PokerSubscriptionId)) },
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
+        { "6", new KeyValuePair<Type, Type>(typeof(Poker7Subscriptions), typeof(SeatSubscription)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

@@ -187,7 +187,7 @@ namespace Game6
                 if (this.enCurType == ENCurType.CoinIn)
                 {
                     //吃币
-                    if (mAllChips % addSum * mCurMultipe != 1)
+                    if (mAllChips >= addSum * mCurMultipe)
                     {
                         mCurChips += addSum;
                         mAllChips -= addSum * mCurMultipe;
@@ -213,7 +213,7 @@ namespace Game6
                     // amount and the balance both move by addSum times mCurMultipe. For example,
                     // with oneCashCoin 1 and beilv 10, adding one raises the amount by 10 and
                     // lowers the balance by 10.
-                    if (mAllChips % addSum * mCurMultipe != 1)
+                    if (mAllChips >= addSum * mCurMultipe)
                     {
                         mCurChips += addSum * mCurMultipe;
                         mAllChips -= addSum * mCurMultipe;

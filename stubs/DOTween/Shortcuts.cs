@@ -101,8 +101,10 @@ namespace DG.Tweening
 
         public static bool IsPlaying(this Tween t) => t.m_Playing && !t.m_Killed && !t.m_Completed;
 
+        /// <summary>Stops the tween; a null tween is let be, as the library does.</summary>
         public static void Kill(this Tween t, bool complete = false)
         {
+            if (t == null) return;
             if (complete) t.CompleteNow();
             t.m_Killed = true;
         }

@@ -99,7 +99,11 @@ namespace DG.Tweening
             Safe(() => Apply(Easing.Evaluate(m_Ease, p)));
         }
 
-        bool Safe(Action a)
+        /// <summary>
+        /// Runs a part of the tween; one that throws kills the tween. As in the library's safe mode, a
+        /// value whose target is gone only warns; an error in a callback is logged.
+        /// </summary>
+        bool Safe(Action a, bool callback = false)
         {
             try
             {
@@ -108,7 +112,8 @@ namespace DG.Tweening
             }
             catch (Exception e)
             {
-                Debug.LogException(e);
+                if (callback) Debug.LogException(e);
+                else Debug.LogWarning("Tween target or field missing, tween killed: " + e.Message);
                 m_Killed = true;
                 return false;
             }
@@ -118,7 +123,7 @@ namespace DG.Tweening
         {
             m_Completed = true;
             m_Killed = true;
-            if (m_OnComplete != null) Safe(() => m_OnComplete());
+            if (m_OnComplete != null) Safe(() => m_OnComplete(), true);
         }
 
         internal void CompleteNow()
