@@ -27,6 +27,7 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
         { "6", new KeyValuePair<Type, Type>(typeof(Poker7Subscriptions), typeof(SeatSubscription)) },
+        { "7", new KeyValuePair<Type, Type>(typeof(RouletteSubscriptions), typeof(BetSubscriptionCode)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

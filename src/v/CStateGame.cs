@@ -11,6 +11,7 @@ namespace v
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
 			{ "6", "UIGame6Root" },
+			{ "7", "UIGame7Root" },
 		};
 
 		string mPage;
