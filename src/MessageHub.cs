@@ -27,6 +27,8 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
         { "42", new KeyValuePair<Type, Type>(typeof(GapleMessageCache), typeof(SubscriptionCodeLobby)) },
+        { "6", new KeyValuePair<Type, Type>(typeof(Poker7Subscriptions), typeof(SeatSubscription)) },
+        { "7", new KeyValuePair<Type, Type>(typeof(RouletteSubscriptions), typeof(BetSubscriptionCode)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();
@@ -54,10 +56,12 @@ public class MessageHub : LMMonoSingleton<MessageHub>
 
     public static void Listen(string gameId, int subcmd, MessageHandler handler) { Add(gameId, subcmd, handler); }
 
+    /// <summary>Removes a listener; with no hub (as when the program closes) there is none to remove.</summary>
     public static void Remove(string gameId, int subcmd, MessageHandler handler)
     {
         List<MessageHandler> list;
-        if (GetInstance().mGameListeners.TryGetValue(gameId + "/" + subcmd, out list))
+        MessageHub hub = GetInstanceWithoutCreate();
+        if (hub != null && hub.mGameListeners.TryGetValue(gameId + "/" + subcmd, out list))
         {
             list.Remove(handler);
         }

@@ -12,6 +12,8 @@ namespace v
 		{
 			{ "5", "UIGame5Root" },
 			{ "42", "UIGame42Root" },
+			{ "6", "UIGame6Root" },
+			{ "7", "UIGame7Root" },
 		};
 
 		string mPage;

@@ -35,8 +35,11 @@ namespace UnityEngine
         /// <summary>Clears the scene and the clock, as a fresh start of the player.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in s_Roots.ToList()) DestroyNow(go);
+            // An OnDestroy may make new objects; they go too.
+            for (int i = 0; i < 10 && s_Roots.Count > 0; i++)
+                foreach (GameObject go in s_Roots.ToList()) DestroyNow(go);
             s_Roots.Clear();
+            Debug.LastException = null;
             s_Behaviours.Clear();
             s_Routines.Clear();
             s_Destroys.Clear();
