@@ -19,19 +19,6 @@ public struct GapleMessageCache
     public GAPLEProto.SC_SUBS_WILL_STANDUP WillStandUpMessage;
 }
 
-/// <summary>
-/// BetMatrix and BetList are arrays, so copying the struct shares them with the original; IsDirty
-/// and count do not follow changes made through the copy.
-/// </summary>
-internal struct RoomBetState
-{
-    internal int[,] BetMatrix;
-    internal int[] BetList;
-    internal int count;
-    internal bool IsDirty;
-    internal int roomId;
-}
-
 internal struct RoomBetHistory
 {
     internal int[,] BetMatrix;

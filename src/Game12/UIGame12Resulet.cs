@@ -37,12 +37,17 @@ namespace Game12
 
 		private Tweener ChipFlyVTweener;
 
+		[SerializeField]
 		private Image CurWinImgH;
 
+		[SerializeField]
 		private Image CurWinImgV;
 
+		// The chips that fly from the win images to m_FlyChipH/V; set in the view like the win images.
+		[SerializeField]
 		private Transform mFlyChipH;
 
+		[SerializeField]
 		private Transform mFlyChipV;
 
 		private bool IsWin;

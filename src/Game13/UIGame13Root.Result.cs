@@ -32,11 +32,12 @@ namespace Game13
         Tweener ChipFlyHTweener;
         Tweener ChipFlyVTweener;
 
-        Image CurWinImgH;
-        Image CurWinImgV;
+        [SerializeField] Image CurWinImgH;
+        [SerializeField] Image CurWinImgV;
 
-        Transform mFlyChipH;
-        Transform mFlyChipV;
+        // The chips that fly from the win images to m_FlyChipH/V; set in the view like the win images.
+        [SerializeField] Transform mFlyChipH;
+        [SerializeField] Transform mFlyChipV;
 
         /// <summary>
         /// Set by ShowResult and ApplyResult from the round outcome.
@@ -158,7 +159,7 @@ namespace Game13
             {
                 CurWinImgV.gameObject.SetActive(true);
 
-                if (mFlyChipH)
+                if (mFlyChipV)
                 {
                     if (isWin)
                     {
@@ -274,7 +275,7 @@ namespace Game13
             {
                 CurWinImgV.gameObject.SetActive(true);
 
-                if (mFlyChipH)
+                if (mFlyChipV)
                 {
                     if (isWin)
                     {

@@ -399,7 +399,7 @@ namespace Game13{
         /// <param name="ButtonTextData3"></param>
         private void SetButtonSpriteAndText(int num, bool isUnitLabHasData, long ButtonTextData1 = 0, long ButtonTextData2 = 0, long ButtonTextData3 = 0, bool opposite = false) {
             //赔率区域 个数值越界时退出方法
-            if (0 <= num && num > m_TableButtonH.Length) {
+            if (num < 0 || num >= m_TableButtonH.Length) {
                 return;
             }
 

@@ -10,6 +10,8 @@ namespace v
 		/// <summary>Each game id's root page.</summary>
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
+			{ "12", "UIGame12Root" },
+			{ "13", "UIGame13Root" },
 		};
 
 		string mPage;

@@ -103,6 +103,7 @@ namespace DG.Tweening
 
         public static void Kill(this Tween t, bool complete = false)
         {
+            if (t == null) return;
             if (complete) t.CompleteNow();
             t.m_Killed = true;
         }
