@@ -29,6 +29,8 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "42", new KeyValuePair<Type, Type>(typeof(GapleMessageCache), typeof(SubscriptionCodeLobby)) },
         { "6", new KeyValuePair<Type, Type>(typeof(Poker7Subscriptions), typeof(SeatSubscription)) },
         { "7", new KeyValuePair<Type, Type>(typeof(RouletteSubscriptions), typeof(BetSubscriptionCode)) },
+        { "12", new KeyValuePair<Type, Type>(typeof(OglokSubscriptions), typeof(BallGameSubscription)) },
+        { "13", new KeyValuePair<Type, Type>(typeof(SicboSubscriptions), typeof(LotteryBetSubscription)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

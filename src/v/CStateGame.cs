@@ -14,6 +14,8 @@ namespace v
 			{ "42", "UIGame42Root" },
 			{ "6", "UIGame6Root" },
 			{ "7", "UIGame7Root" },
+			{ "12", "UIGame12Root" },
+			{ "13", "UIGame13Root" },
 		};
 
 		string mPage;
