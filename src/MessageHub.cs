@@ -26,6 +26,8 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "4", new KeyValuePair<Type, Type>(typeof(TexasPokerSubscriptions), typeof(PokerSubscriptionId)) },
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
+        { "17", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
+        { "21", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

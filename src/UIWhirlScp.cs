@@ -9,4 +9,29 @@ public class UIWhirlScp : MonoBehaviour
         Vertical,
         Left,
     }
+
+    #region Game 17New
+    System.Action<ForwardType> _onWhirl;
+    ForwardType _curForward = ForwardType.Horizontal;
+
+    /// <summary>Adds a callback called with the new layout each time the screen turns.</summary>
+    public void njq(System.Action<ForwardType> callback)
+    {
+        _onWhirl += callback;
+    }
+
+    void Update()
+    {
+        UnityEngine.ScreenOrientation orientation = Screen.orientation;
+        ForwardType forward = orientation == UnityEngine.ScreenOrientation.Portrait || orientation == UnityEngine.ScreenOrientation.PortraitUpsideDown ? ForwardType.Vertical : ForwardType.Horizontal;
+        if (forward != _curForward)
+        {
+            _curForward = forward;
+            if (_onWhirl != null)
+            {
+                _onWhirl(forward);
+            }
+        }
+    }
+    #endregion
 }

@@ -95,7 +95,7 @@ public class TableTests
         Harness.Start();
         LocManager loc = LMMonoSingleton<LocManager>.GetInstance();
         Assert.Equal("W", loc.GetConvertString(SlotSymbolSet.KEY_Wild)[0]);
-        Assert.Equal("", loc.GetConvertString(SlotSymbolSet.KEY_A)[0]);
+        Assert.Equal("", loc.GetConvertString((SlotSymbolSet)99)[0]);
         NostrumGems_ReelProbabilityItem row = loc.FindNostrumGems_ReelProbability(2);
         Assert.Equal(2, row.mReelID);
         Assert.Equal(1, row.mFakeSymbol0);

@@ -425,9 +425,7 @@ namespace Game17
                 {
                     for (int l = 0; l < payInfos.Length; l++)
                     {
-                        // colorIndex is reset on every pass, so every line uses the first color
-                        // and the wrap-around below never takes effect across lines.
-                        colorIndex = 0;
+                        // Each line takes the next colour, wrapping around at the end.
                         
                         {
                             Color resColor = PayLineTable.PayLineColors[colorIndex];

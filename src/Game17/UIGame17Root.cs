@@ -18,11 +18,11 @@ namespace Game17
                 m_SpinButtonV.SetSpinState(UIGame17SpinButton.SpinState.CanNotClick);
 
 
-                m_BigBagRoot.SetActive(false);
+                m_BigBagRoot.SetActive(true);
 
                 if (m_BigBagRootV != null)
                 {
-                    m_BigBagRootV.SetActive(false);
+                    m_BigBagRootV.SetActive(true);
 
                 }
                 yield return new WaitForSeconds(1.5f);

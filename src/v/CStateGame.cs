@@ -10,6 +10,8 @@ namespace v
 		/// <summary>Each game id's root page.</summary>
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
+			{ "17", "UIGame17Root" },
+			{ "21", "UIGame17NewRoot" },
 		};
 
 		string mPage;
