@@ -31,6 +31,8 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "7", new KeyValuePair<Type, Type>(typeof(RouletteSubscriptions), typeof(BetSubscriptionCode)) },
         { "12", new KeyValuePair<Type, Type>(typeof(OglokSubscriptions), typeof(BallGameSubscription)) },
         { "13", new KeyValuePair<Type, Type>(typeof(SicboSubscriptions), typeof(LotteryBetSubscription)) },
+        { "17", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
+        { "21", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
     };
 
     readonly Dictionary<string, List<MessageHandler>> mGameListeners = new Dictionary<string, List<MessageHandler>>();

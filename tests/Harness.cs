@@ -14,6 +14,7 @@ static class Harness
     {
         Debug.Output = TextWriter.Null;
         Host.Reset();
+        PlayerPrefs.DeleteAll();
         Application.identifier = identifier;
         new GameObject("GameStart").AddComponent<GameStart>();
         Host.Frame();

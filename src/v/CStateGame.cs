@@ -16,6 +16,8 @@ namespace v
 			{ "7", "UIGame7Root" },
 			{ "12", "UIGame12Root" },
 			{ "13", "UIGame13Root" },
+			{ "17", "UIGame17Root" },
+			{ "21", "UIGame17NewRoot" },
 		};
 
 		string mPage;
