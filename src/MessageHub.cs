@@ -26,6 +26,13 @@ public class MessageHub : LMMonoSingleton<MessageHub>
         { "4", new KeyValuePair<Type, Type>(typeof(TexasPokerSubscriptions), typeof(PokerSubscriptionId)) },
         { "5", new KeyValuePair<Type, Type>(typeof(DominoSubscriptions), typeof(PokerSubscriptionId)) },
         { "30", new KeyValuePair<Type, Type>(typeof(JokerPokerSubscriptions), typeof(GameRoomSubscription)) },
+        { "42", new KeyValuePair<Type, Type>(typeof(GapleMessageCache), typeof(SubscriptionCodeLobby)) },
+        { "6", new KeyValuePair<Type, Type>(typeof(Poker7Subscriptions), typeof(SeatSubscription)) },
+        { "7", new KeyValuePair<Type, Type>(typeof(RouletteSubscriptions), typeof(BetSubscriptionCode)) },
+        { "12", new KeyValuePair<Type, Type>(typeof(OglokSubscriptions), typeof(BallGameSubscription)) },
+        { "13", new KeyValuePair<Type, Type>(typeof(SicboSubscriptions), typeof(LotteryBetSubscription)) },
+        { "17", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
+        { "21", new KeyValuePair<Type, Type>(typeof(Dragons5Subscriptions), typeof(DragonJackpotSubscription)) },
         { "25", new KeyValuePair<Type, Type>(typeof(NostrumSubscriptions), typeof(SlotSubscription)) },
     };
 
@@ -54,10 +61,12 @@ public class MessageHub : LMMonoSingleton<MessageHub>
 
     public static void Listen(string gameId, int subcmd, MessageHandler handler) { Add(gameId, subcmd, handler); }
 
+    /// <summary>Removes a listener; with no hub (as when the program closes) there is none to remove.</summary>
     public static void Remove(string gameId, int subcmd, MessageHandler handler)
     {
         List<MessageHandler> list;
-        if (GetInstance().mGameListeners.TryGetValue(gameId + "/" + subcmd, out list))
+        MessageHub hub = GetInstanceWithoutCreate();
+        if (hub != null && hub.mGameListeners.TryGetValue(gameId + "/" + subcmd, out list))
         {
             list.Remove(handler);
         }
@@ -189,6 +198,9 @@ public class MessageHub : LMMonoSingleton<MessageHub>
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT, count);
                 break;
             #endregion
+            case CommandCode.CMD_CHAT:
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().DispatchEvent((int)ClientEventCode.EVENT_CMD_SHOW_CHAT, message.Parse<SC_CMD_CHAT>().body);
+                break;
         }
     }
 
@@ -211,13 +223,14 @@ public class MessageHub : LMMonoSingleton<MessageHub>
     }
 
     /// <summary>
-    /// The game's holder with Code set to the sub-command and, where the code's name is SUBS_X and
-    /// the holder has a field of the game's SC_SUBS_X, that field parsed from the private data.
+    /// The game's holder with Code (CommandId in Game 42's) set to the sub-command and, where the
+    /// code's name is SUBS_X and the holder has a field of the game's SC_SUBS_X, that field parsed
+    /// from the private data.
     /// </summary>
     static object FillHolder(Type holderType, Type codes, SC_CMD_GAME_MESSAGE envelope)
     {
         object holder = Activator.CreateInstance(holderType);
-        holderType.GetField("Code").SetValue(holder, envelope.subcmd);
+        (holderType.GetField("Code") ?? holderType.GetField("CommandId")).SetValue(holder, envelope.subcmd);
         string name = Enum.IsDefined(codes, envelope.subcmd) ? "SC_" + Enum.GetName(codes, envelope.subcmd) : null;
         foreach (FieldInfo field in holderType.GetFields())
         {

@@ -11,11 +11,12 @@ public class Game25Tests
 {
     const string Root = "Canvas/UIGame25Root";
 
-    /// <summary>Enters game 25 with this table and answers nothing else.</summary>
-    internal static void Enter(TestServer server, string gameId, string fixRoomPrivate)
+    /// <summary>Logs in and enters the game with this table (and this orientation kept, when not 0).</summary>
+    internal static void Enter(TestServer server, string gameId, string fixRoomPrivate, int screen = 0)
     {
         Harness.Login(server);
         Debug.LastException = null;
+        if (screen != 0) PlayerPrefs.SetInt("Screen", screen);
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"" + gameId + "\",\"roomid\":\"r1\",\"roomInfo\":{\"fixRoomPrivate\":" + JsonSerializer.Serialize(fixRoomPrivate) + "}}}");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame" + gameId + "Root") != null));
         Host.Frame();

@@ -7,12 +7,8 @@ using Xunit;
 
 public class Game40Tests : System.IDisposable
 {
-    /// <summary>The orientation kept in PlayerPrefs and set on Screen outlives the test; the other tests start without it.</summary>
-    public void Dispose()
-    {
-        PlayerPrefs.DeleteKey("Screen");
-        Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
-    }
+    /// <summary>The orientation set on Screen outlives the test; the other tests start without it.</summary>
+    public void Dispose() => Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
 
     const string Root = "Canvas/UIGame40Root";
     const string Row1 = Root + "/Rows/Item1";
@@ -22,11 +18,7 @@ public class Game40Tests : System.IDisposable
         "\"odds\":[{\"betType\":701,\"odds\":19500},{\"betType\":702,\"odds\":-9000},{\"betType\":703,\"odds\":19500},{\"betType\":704,\"odds\":19000}]," +
         "\"disc\":{\"disc_normal\":500}}]}";
 
-    static void Enter(TestServer server, int screen, string status = Status)
-    {
-        PlayerPrefs.SetInt("Screen", screen);
-        Game25Tests.Enter(server, "40", status);
-    }
+    static void Enter(TestServer server, int screen, string status = Status) => Game25Tests.Enter(server, "40", status, screen);
 
     static bool Active(string path) => Harness.Find(path).activeSelf;
 
@@ -130,26 +122,27 @@ public class Game40Tests : System.IDisposable
     }
 
     [Fact]
-    public void OrientationSwitchShowsItsRootAndKeepsTheChoiceForTheNextStart()
+    public void OrientationSwitchShowsItsRootAndKeepsTheChoiceForTheNextOpening()
     {
-        PlayerPrefs.DeleteKey("Screen");
-        using (var server = new TestServer())
-        {
-            Game25Tests.Enter(server, "40", Status);
-            Assert.True(Active(Root + "/CanvasH/Root_H"));
-            Assert.False(Active(Root + "/CanvasV/Root_V"));
-            Assert.Equal(UnityEngine.ScreenOrientation.LandscapeLeft, Screen.orientation);
+        using var server = new TestServer();
+        Game25Tests.Enter(server, "40", Status);
+        Assert.True(Active(Root + "/CanvasH/Root_H"));
+        Assert.False(Active(Root + "/CanvasV/Root_V"));
+        Assert.Equal(UnityEngine.ScreenOrientation.LandscapeLeft, Screen.orientation);
 
-            Harness.Find(Root).GetComponent<UIWhirlSet>().SetLandscapeMode(false);
-            Assert.False(Active(Root + "/CanvasH/Root_H"));
-            Assert.True(Active(Root + "/CanvasV/Root_V"));
-            Assert.Equal(UnityEngine.ScreenOrientation.Portrait, Screen.orientation);
-            Assert.True(Screen.autorotateToPortrait && !Screen.autorotateToLandscapeLeft);
-        }
-        Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
-        using var again = new TestServer();
-        Game25Tests.Enter(again, "40", Status);
+        Harness.Find(Root).GetComponent<UIWhirlSet>().SetLandscapeMode(false);
+        Assert.False(Active(Root + "/CanvasH/Root_H"));
+        Assert.True(Active(Root + "/CanvasV/Root_V"));
+        Assert.Equal(UnityEngine.ScreenOrientation.Portrait, Screen.orientation);
+        Assert.True(Screen.autorotateToPortrait && !Screen.autorotateToLandscapeLeft);
+
+        // Back in the lobby, which now lays out for portrait, and into the lottery again.
+        server.Send("{\"cmd\":32,\"body\":{\"result\":true,\"jetton\":900}}");
+        Assert.True(Harness.Until(() => Harness.Find(Root) == null));
         Assert.True(LoginManager.IsVerticalMode);
+        Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
+        server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"40\",\"roomInfo\":{\"fixRoomPrivate\":" + JsonSerializer.Serialize(Status) + "}}}");
+        Assert.True(Harness.Until(() => Harness.Find(Root) != null));
         Assert.True(Active(Root + "/CanvasV/Root_V"));
         Assert.False(Active(Root + "/CanvasH/Root_H"));
         Assert.Equal(UnityEngine.ScreenOrientation.Portrait, Screen.orientation);

@@ -53,19 +53,23 @@ sealed class TestServer : IDisposable
     /// <summary>The next line, parsed as T.</summary>
     public T Receive<T>() => JsonUtility.FromJson<T>(Receive());
 
-    /// <summary>True when the program sent nothing more within a few frames.</summary>
+    /// <summary>Runs ten frames over a tenth of a second; true when the program sent nothing in that time.</summary>
     public bool Silent()
     {
         for (int i = 0; i < 10; i++)
         {
             Host.Frame();
-            Thread.Sleep(2);
+            Thread.Sleep(10);
         }
         return mReceived.Count == 0;
     }
 
-    /// <summary>Sends a line to the program.</summary>
-    public void Send(string json) => mWriter.WriteLine(json);
+    /// <summary>Sends a line to the program, and gives its reader time to take it in.</summary>
+    public void Send(string json)
+    {
+        mWriter.WriteLine(json);
+        Thread.Sleep(10);
+    }
 
     public void Dispose() => mListener.Stop();
 }

@@ -10,6 +10,14 @@ namespace v
 		/// <summary>Each game id's root page.</summary>
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
+			{ "5", "UIGame5Root" },
+			{ "42", "UIGame42Root" },
+			{ "6", "UIGame6Root" },
+			{ "7", "UIGame7Root" },
+			{ "12", "UIGame12Root" },
+			{ "13", "UIGame13Root" },
+			{ "17", "UIGame17Root" },
+			{ "21", "UIGame17NewRoot" },
 			{ "25", "UIGame25Root" },
 			{ "40", "UIGame40Root" },
 		};

@@ -83,7 +83,8 @@ namespace UnityEngine
     {
         readonly float m_Seconds;
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
-        internal override bool KeepWaiting(float started, int frame) => Time.time - started < m_Seconds;
+        // A tenth of a millisecond of slack absorbs the float sums of frame times.
+        internal override bool KeepWaiting(float started, int frame) => Time.time - started < m_Seconds - 1e-4f;
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction
