@@ -42,4 +42,8 @@ public class GlobalEventNotify : LMMonoSingleton<GlobalEventNotify>
             }
         }
     }
+
+    #region GAME30
+    public void RemoveEventListener(int eventId, MessageHandler handler) { RemoveMessageListener((ENG_KEY)eventId, handler); }
+    #endregion
 }

@@ -282,7 +282,7 @@ public partial class UIGame30Root : MonoBehaviour
             // Shrinks the bet list to zero height if it was left open when a deal starts.
             if(openOdd == true)
             {
-                (oddsScroll.transform as RectTransform).DOSizeDelta(new Vector2(143, 0), 0.2f);
+                (oddsScrollS.transform as RectTransform).DOSizeDelta(new Vector2(143, 0), 0.2f);
                 openOdd = false;
             }
 
@@ -395,7 +395,7 @@ public partial class UIGame30Root : MonoBehaviour
                             cardWinType = packetMe.winCardType;
 
                             HideTableBet();
-                            ShowTableBet(packetMe.cardList, packetMe.winCardList);
+                            HighlightMatchingCards(packetMe.cardList, packetMe.winCardList);
 
                             winCardType.SetActive(true);
                             winCardTypeS.SetActive(true);
@@ -405,13 +405,16 @@ public partial class UIGame30Root : MonoBehaviour
                         {
                             Debug.Log("我输钱了  HHHHHHHH" + mCardR);
 
-                            StartCoroutine(SetGameState(false));
+                            StartCoroutine(SettleRoutine(false));
                         }
 
                         // The winning hand type is 1-based, so type 1 clears the first pay-table
-                        // row.
-                        cardTypeOdds[packetMe.winCardType - 1].transform.Find("num").GetComponent<Text>().text = "0";
-                        cardTypeOddsS[packetMe.winCardType - 1].transform.Find("num").GetComponent<Text>().text = "0";
+                        // row; a lost hand (type 0) has no row.
+                        if (packetMe.winCardType > 0)
+                        {
+                            cardTypeOdds[packetMe.winCardType - 1].transform.Find("num").GetComponent<Text>().text = "0";
+                            cardTypeOddsS[packetMe.winCardType - 1].transform.Find("num").GetComponent<Text>().text = "0";
+                        }
                     }
                     else
                     {
@@ -463,7 +466,7 @@ public partial class UIGame30Root : MonoBehaviour
 
                     OnSetGameState(true);
                     SetCardBackVisible(false);
-                    SetBetListeners(false);
+                    SetOddsListeners(false);
                     SetFiveHoldListeners(true);
 
                     UIGame30SitchFruits.GetInstance().StartRandom(tempint);
@@ -540,7 +543,7 @@ public partial class UIGame30Root : MonoBehaviour
                             cardWinType = packetMe.winCardType;
 
                             HideTableBet();
-                            ShowTableBet(packetMe.cardList, packetMe.winCardList);
+                            HighlightMatchingCards(packetMe.cardList, packetMe.winCardList);
 
                             winCardType.SetActive(true);
                             if (state == gameMode.selfmode)
@@ -555,7 +558,7 @@ public partial class UIGame30Root : MonoBehaviour
 
                             animMask.SetActive(false);
 
-                            StartCoroutine(SetGameState(false));
+                            StartCoroutine(SettleRoutine(false));
                         }
 
                         // Sub-command 17 is the one dispatched to OnSaveClicked. The winnings were
@@ -660,7 +663,7 @@ public partial class UIGame30Root : MonoBehaviour
                         cardWinType = packetMeGambol.winCardType;
 
                         HideTableBet();
-                        ShowTableBet(packetMeGambol.cardList, packetMeGambol.winCardList);
+                        HighlightMatchingCards(packetMeGambol.cardList, packetMeGambol.winCardList);
 
                         winCardType.SetActive(true);
                     }
@@ -689,8 +692,8 @@ public partial class UIGame30Root : MonoBehaviour
     /// </summary>
     void SetJackpotStart(int localmone, int onlinemone)
     {
-        JokerpotBoun.SetpotComNum(onlinemone);
-        JokerpotBoun.SetlocalNum(localmone);
+        JokerpotBoun.SetOnlineValue(onlinemone);
+        JokerpotBoun.SetLocalValue(localmone);
 
         localStart = localmone;
         onlineStart = onlinemone;

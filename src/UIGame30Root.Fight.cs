@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
+using bh = FivePokerEvent;
 
 public partial class UIGame30Root : MonoBehaviour
 {
@@ -63,7 +64,7 @@ public partial class UIGame30Root : MonoBehaviour
                     else
                     {
                         Debug.Log("我输钱了  HHHHHHHH" + mCardR);
-                        StartCoroutine(GameEndCardAnim(false));
+                        StartCoroutine(StopTextRoutine(false));
                     }
                 }
                 else
@@ -257,10 +258,10 @@ public partial class UIGame30Root : MonoBehaviour
             }
             // cardWinType is 1-based, and 0 would index out of range here. The win-type counter
             // counts down to 0 while the balance counts up to myMoney.
-            StartTextJump(0, cardTypeOdds[cardWinType - 1].transform.Find("num").GetComponent<Text>(), true, false, 0f, -1f);
-            StartTextJump(myMoney, textMoney, true, false, 0f, -1f);
-            StartTextJump(0, cardTypeOddsS[cardWinType - 1].transform.Find("num").GetComponent<Text>(), true, false, 0f, -1f);
-            float jumpTime = StartTextJump(myMoney, textMoneyS, true, false, 0f, -1f);
+            PlayCountJump(0, cardTypeOdds[cardWinType - 1].transform.Find("num").GetComponent<Text>(), true, false, 0f, -1f);
+            PlayCountJump(myMoney, textMoney, true, false, 0f, -1f);
+            PlayCountJump(0, cardTypeOddsS[cardWinType - 1].transform.Find("num").GetComponent<Text>(), true, false, 0f, -1f);
+            float jumpTime = PlayCountJump(myMoney, textMoneyS, true, false, 0f, -1f);
             // The coroutine is started by name so that the second press can stop it through
             // StopCoroutine with the same string.
             StartCoroutine("StopTextJump", jumpTime);
@@ -364,9 +365,9 @@ public partial class UIGame30Root : MonoBehaviour
         gambleData.iBet = (int)myWinCoin;
         Debug.Log("进入GAMBLE 发送的钱为:" + myWinCoin);
         string json = JsonUtility.ToJson(gambleData);
-        // Subcommand 14 asks the server to start the pick-one gamble with the current win as the
-        // stake.
-        UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, "30", 14, json);
+        // Subcommand 12 (GAMBLE_SELECT_START) asks the server to start the pick-one gamble with the
+        // current win as the stake.
+        UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, "30", 12, json);
     }
 
     /// <summary>
@@ -587,7 +588,7 @@ public partial class UIGame30Root : MonoBehaviour
     /// </summary>
     private void HideOddsScroll()
     {
-        oddsScroll.SetActive(false);
+        oddsScrollS.SetActive(false);
     }
 
     /// <summary>
@@ -606,19 +607,19 @@ public partial class UIGame30Root : MonoBehaviour
         switch (cardwinType)
         {
             case 8:
-                PlayCoinSound(m4kAudioClip);
+                PlayEffectClip(m4kAudioClip);
                 break;
             case 10:
-                PlayCoinSound(m5kAudioClip);
+                PlayEffectClip(m5kAudioClip);
                 break;
             case 9:
-                PlayCoinSound(mStrFlushAudioClip);
+                PlayEffectClip(mStrFlushAudioClip);
                 break;
             case 11:
-                PlayCoinSound(mRoyalFlushAudioClip);
+                PlayEffectClip(mRoyalFlushAudioClip);
                 break;
             case 12:
-                PlayCoinSound(mHappyRoyalAudioClip);
+                PlayEffectClip(mHappyRoyalAudioClip);
                 break;
             default:
                 break;
@@ -732,7 +733,7 @@ public partial class UIGame30Root : MonoBehaviour
             if (tweenState.frameTimes.Count <= 0)
             {
                 LMMonoSingleton<SoundManager>.GetInstance().StopSoundEffect();
-                SetInfiniteTablePotChangeBack(jumpState.targetValue, jumpState.label, jumpState.formatMoney, jumpState.zeroPadded, null);
+                SetMoneyText(jumpState.targetValue, jumpState.label, jumpState.formatMoney, jumpState.zeroPadded, null);
                 return 0;
             }
 

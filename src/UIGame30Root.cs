@@ -442,7 +442,7 @@ public partial class UIGame30Root : MonoBehaviour
             List<Tween> tweenLst = mCountJumpTweenLst;
             if (KillTweenAction == null)
             {
-                KillTweenAction = new Action<Tween>(StopCountJumpTween);
+                KillTweenAction = new Action<Tween>(KillTween);
             }
             tweenLst.ForEach(KillTweenAction);
             mCountJumpTweenLst.Clear();
@@ -480,7 +480,7 @@ public partial class UIGame30Root : MonoBehaviour
         // again adds the bets a second time.
         for (int index = mInfo.betArry.Length - 1; index >= 0; --index)
             betArry.Add(mInfo.betArry[index]);
-        BuildBetList();
+        CreateBetOdds();
         SetGameOdds(mInfo.gameOddsList);
         // A betCnt of 0 or less means no bet was chosen yet, so the last entry, the server's first
         // bet, is used. That needs at least one bet in the list.
@@ -518,7 +518,7 @@ public partial class UIGame30Root : MonoBehaviour
         SetHoldMarksVisible(false);
         SetCardBackVisible(true);
         SetCardsEnabled(true);
-        ResetCards();
+        ResetFiveHoldCards();
         ((Component) ((Component) dealOrDrw).transform.Find("Image")).GetComponent<Image>().sprite = dealOrDraw[0];
         StopAllCoroutines();
         // bIsReset also resets the shared UIGame30SitchFruits instance, which must exist at this
@@ -570,7 +570,7 @@ public partial class UIGame30Root : MonoBehaviour
             List<Tween> tweenLst = mCountJumpTweenLst;
             if (KillTweenAction == null)
             {
-                KillTweenAction = new Action<Tween>(StopCountJumpTween);
+                KillTweenAction = new Action<Tween>(KillTween);
             }
             tweenLst.ForEach(KillTweenAction);
             mCountJumpTweenLst.Clear();
@@ -603,7 +603,7 @@ public partial class UIGame30Root : MonoBehaviour
         onlineStart = 0;
         for (int index = mInfo.betArry.Length - 1; index >= 0; --index)
             betArry.Add(mInfo.betArry[index]);
-        BuildBetList();
+        CreateBetOdds();
         SetGameOdds(mInfo.gameOddsList);
         if (mInfo.betCnt > 0)
             myOdds = mInfo.betCnt;
@@ -636,7 +636,7 @@ public partial class UIGame30Root : MonoBehaviour
         SetHoldMarksVisible(false);
         SetCardBackVisible(true);
         SetCardsEnabled(true);
-        ResetCards();
+        ResetFiveHoldCards();
         ((Component) ((Component) dealOrDrw).transform.Find("Image")).GetComponent<Image>().sprite = dealOrDraw[0];
         StopAllCoroutines();
         if (mInfo.bIsReset)
@@ -686,9 +686,9 @@ public partial class UIGame30Root : MonoBehaviour
     {
         if ((UnityEngine.Object)LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate() == (UnityEngine.Object)null)
             return;
-        // Event ids 6, 9 and 14 route game messages, the logic sequence and reconnects. Nothing is
+        // Event ids 6, 9 and 14 route room updates, game messages and reconnects. Nothing is
         // hooked up when the notifier does not exist yet.
-        LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate().AddEventListener(6, new MessageHandler(this.OnGameMessage));
+        LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate().AddEventListener(6, new MessageHandler(this.OnUpdateRoomData));
         LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate().AddEventListener(9, new MessageHandler(this.RunLogicSequence));
         LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate().AddEventListener(14, new MessageHandler(this.OnReconnect));
     }
@@ -725,19 +725,19 @@ public partial class UIGame30Root : MonoBehaviour
         switch (a)
         {
             case 8:
-                PlayWinClip(m4kAudioClip);
+                PlayEffectClip(m4kAudioClip);
                 break;
             case 9:
-                PlayWinClip(mStrFlushAudioClip);
+                PlayEffectClip(mStrFlushAudioClip);
                 break;
             case 10:
-                PlayWinClip(m5kAudioClip);
+                PlayEffectClip(m5kAudioClip);
                 break;
             case 11:
-                PlayWinClip(mRoyalFlushAudioClip);
+                PlayEffectClip(mRoyalFlushAudioClip);
                 break;
             case 12:
-                PlayWinClip(mHappyRoyalAudioClip);
+                PlayEffectClip(mHappyRoyalAudioClip);
                 break;
         }
     }

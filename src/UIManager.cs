@@ -111,4 +111,26 @@ public static class UIManager
     public static void Request(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     public static void Send(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     #endregion
+
+    #region GAME30
+    /// <summary>Every page's view is UI/&lt;name&gt;; the folder and resource names the table gives name the same view.</summary>
+    public static string GamblePage { get { return "UIGame30Gamble"; } }
+    public static string LeaveRoomPage { get { return "UILeaveRoomPage"; } }
+    public static string WaitingPanel { get { return "UIWaitingPanel"; } }
+    public static string Game30RulePage { get { return "UIGame30RulePage"; } }
+    public static string Game30Folder { get { return "Game30"; } }
+    public static string Root { get { return string.Empty; } }
+    public static string ConfigId() { return LoginManager.IsBankRequireRule ? "UIBankPageForVertical" : "UIBankPage"; }
+    public static string LiveConfigId() { return "UIBankGartaroPage"; }
+    public static string GetBankPageType() { return ConfigId(); }
+    public static string GetWlunixBankPageType() { return "UIBankWlunixPage"; }
+    public static GameObject ShowGame(string name, bool flag) { return bav(name, flag); }
+    public static GameObject GetBankPage(string name, bool flag) { return bav(name, flag); }
+    public static GameObject ShowDialog(string folder, string name) { return bav(name, false); }
+    public static GameObject PushUI(string folder, string name) { return bav(name, false); }
+    public static GameObject OpenPageFromRes(string name, string res) { return bav(name, false); }
+    public static void ClosePanel(string name) { baq(name); }
+    /// <summary>The head picture of that icon number.</summary>
+    public static Sprite GetHeadSprite(int icon) { return Resources.Load<Sprite>("Head/head" + icon); }
+    #endregion
 }

@@ -1,0 +1,4 @@
+/// <summary>The live app's cashier page.</summary>
+public class UIBankGartaroPage : UIBankPage
+{
+}
