@@ -19,4 +19,11 @@ public static class GambleResources
     /// <summary>A game's resource group, named when one of its prefabs is made.</summary>
     public enum ResourceType { Gaple }
     #endregion
+
+    #region GAME30
+    /// <summary>The joker poker table's gamble page: one view under every name the table uses.</summary>
+    public const string GamblePrefab = "UIGame30Gamble";
+    public const string GambleDialog = "UIGame30Gamble";
+    public const string UIGame30Gamble = "UIGame30Gamble";
+    #endregion
 }

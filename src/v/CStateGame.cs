@@ -18,6 +18,7 @@ namespace v
 			{ "13", "UIGame13Root" },
 			{ "17", "UIGame17Root" },
 			{ "21", "UIGame17NewRoot" },
+			{ "30", "UIGame30Root" },
 		};
 
 		string mPage;
