@@ -43,7 +43,7 @@ public class GlobalEventNotify : LMMonoSingleton<GlobalEventNotify>
         }
     }
 
-    #region GAME42
+    #region game tables
     public void RemoveEventListener(int eventId, MessageHandler handler) { RemoveMessageListener((ENG_KEY)eventId, handler); }
     #endregion
 }

@@ -7,8 +7,12 @@ using Xunit;
 
 public class Game40Tests : System.IDisposable
 {
-    /// <summary>The orientation set on Screen outlives the test; the other tests start without it.</summary>
-    public void Dispose() => Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
+    /// <summary>The orientation kept in PlayerPrefs and set on Screen outlives the test; the other tests start without it.</summary>
+    public void Dispose()
+    {
+        PlayerPrefs.DeleteKey("Screen");
+        Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
+    }
 
     const string Root = "Canvas/UIGame40Root";
     const string Row1 = Root + "/Rows/Item1";
@@ -125,7 +129,7 @@ public class Game40Tests : System.IDisposable
     public void OrientationSwitchShowsItsRootAndKeepsTheChoiceForTheNextOpening()
     {
         using var server = new TestServer();
-        Game25Tests.Enter(server, "40", Status);
+        Enter(server, 1);
         Assert.True(Active(Root + "/CanvasH/Root_H"));
         Assert.False(Active(Root + "/CanvasV/Root_V"));
         Assert.Equal(UnityEngine.ScreenOrientation.LandscapeLeft, Screen.orientation);

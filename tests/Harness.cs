@@ -14,7 +14,6 @@ static class Harness
     {
         Debug.Output = TextWriter.Null;
         Host.Reset();
-        PlayerPrefs.DeleteAll();
         Application.identifier = identifier;
         new GameObject("GameStart").AddComponent<GameStart>();
         Host.Frame();
