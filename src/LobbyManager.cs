@@ -68,4 +68,13 @@ public class LobbyManager : LMMonoSingleton<LobbyManager>
             MainStateMachine.ChangeState(v.CStateHome.Title, false);
         }
     }
+
+    #region GAME4
+    /// <summary>Sends the player's action at the table of the room entered, with its amount.</summary>
+    public void SendCheckBetOper(Oper oper, long value)
+    {
+        TexaspokerProto.CS_SUBS_SEND_BET bet = new TexaspokerProto.CS_SUBS_SEND_BET { betType = (int)oper, betCount = value };
+        UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, mRoomBody.gameid, (int)PokerSubscriptionId.SUBS_SEND_BET, JsonUtility.ToJson(bet));
+    }
+    #endregion
 }

@@ -111,4 +111,10 @@ public static class UIManager
     public static void Request(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     public static void Send(CommandCode cmd, string gameId, int subcmd, string json) { SendGameMessage(cmd, gameId, subcmd, json); }
     #endregion
+
+    #region GAME4
+    public const string assetPath_comfirmpage = "UIGame4ConfirmPage";
+
+    public static GameObject Open_Page_From_Res(string name, bool flag) { return bav(name, flag); }
+    #endregion
 }

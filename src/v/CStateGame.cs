@@ -10,6 +10,7 @@ namespace v
 		/// <summary>Each game id's root page.</summary>
 		static readonly Dictionary<string, string> mRootPages = new Dictionary<string, string>
 		{
+			{ "4", "UIGame4Root" },
 		};
 
 		string mPage;
