@@ -94,4 +94,9 @@ public class LobbyManager : LMMonoSingleton<LobbyManager>
         UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, mRoomBody.gameid, (int)PokerSubscriptionId.SUBS_SEND_BET, JsonUtility.ToJson(bet));
     }
     #endregion
+
+    #region GAME4
+    /// <summary>The same send as OnCSPlay: Oper's values are its bet types.</summary>
+    public void SendCheckBetOper(Oper oper, long value) { OnCSPlay((int)oper, value); }
+    #endregion
 }

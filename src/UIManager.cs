@@ -167,4 +167,10 @@ public static class UIManager
     public static GameObject OpenPageFromRes(string name, string res) { return bav(name, false); }
     public static void ClosePanel(string name) { baq(name); }
     #endregion
+
+    #region GAME4
+    public const string assetPath_comfirmpage = "UIGame4ConfirmPage";
+
+    public static GameObject Open_Page_From_Res(string name, bool flag) { return bav(name, flag); }
+    #endregion
 }
