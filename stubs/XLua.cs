@@ -2,14 +2,14 @@
 // environment; no script engine runs here.
 namespace XLua
 {
-    public class LuaEnv { }
+    public class ScriptEnvironment { }
 
     public abstract class DelegateBridgeBase
     {
         protected readonly int luaReference;
-        protected readonly LuaEnv luaEnv;
+        protected readonly ScriptEnvironment luaEnv;
 
-        protected DelegateBridgeBase(int reference, LuaEnv luaenv)
+        protected DelegateBridgeBase(int reference, ScriptEnvironment luaenv)
         {
             luaReference = reference;
             luaEnv = luaenv;

@@ -1,0 +1,6 @@
+/// <summary>
+/// The source a media player plays from.
+/// </summary>
+internal class MediaSource
+{
+}

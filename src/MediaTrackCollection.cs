@@ -1,0 +1,6 @@
+/// <summary>
+/// The tracks of a media player.
+/// </summary>
+internal class MediaTrackCollection
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A native player's state, as a native event carries it.
+/// </summary>
+internal enum NativeState : int
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The source a parse callback reads its number from.
+/// </summary>
+public class ParseSource
+{
+}

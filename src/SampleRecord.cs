@@ -1,0 +1,6 @@
+/// <summary>
+/// A record a script callback takes and returns.
+/// </summary>
+public struct SampleRecord
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The value SharedValueAccessor reads and writes.
+/// </summary>
+internal static class SharedState
+{
+    public static int SharedValue;
+}
