@@ -19,6 +19,7 @@ namespace v
 			{ "17", "UIGame17Root" },
 			{ "21", "UIGame17NewRoot" },
 			{ "30", "UIGame30Root" },
+			{ "4", "UIGame4Root" },
 			{ "25", "UIGame25Root" },
 			{ "40", "UIGame40Root" },
 		};
