@@ -94,4 +94,12 @@ public class LobbyManager : LMMonoSingleton<LobbyManager>
         UIManager.SendGameMessage(CommandCode.CMD_GAME_MESSAGE, mRoomBody.gameid, (int)PokerSubscriptionId.SUBS_SEND_BET, JsonUtility.ToJson(bet));
     }
     #endregion
+
+    #region POINTGAME
+    /// <summary>The player's chair in the room entered, as the 3D domino table asks for it.</summary>
+    public int bkv() { return GetCharaterId(); }
+    public int GameUserIndex { get { return GetCharaterId(); } }
+
+    public void bqb(int betType, long betCount) { OnCSPlay(betType, betCount); }
+    #endregion
 }

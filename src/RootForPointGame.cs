@@ -163,9 +163,8 @@ public partial class RootForPointGame : MonoBehaviour
 				// an empty label or on text that doesn't fit an int.
 				for (chipsValue = owner.pjq(int.Parse(chipsRoot.transform.Find("ChipsCount").GetComponent<Text>().text.Replace(",", string.Empty))); chipsValue >= levelCount; chipsValue--)
 				{
-					// Because chipsValue >= levelCount here, levelCount - chipsValue is never
-					// above 0, so only the partial-removal branch below is reached.
-					if (levelCount - chipsValue > 1)
+					// Levels more than one above the target are emptied whole.
+					if (chipsValue - levelCount > 1)
 					{
 						for (fadeIndex = 8; fadeIndex >= 1; fadeIndex--)
 						{
@@ -465,13 +464,5 @@ public partial class RootForPointGame : MonoBehaviour
 		internal object CurrentValue;
 		internal bool DisposeRequested;
 		internal int State;
-
-		object IEnumerator<object>.Current
-		{
-			get
-			{
-				return CurrentValue;
-			}
-		}
 	}
 }

@@ -86,9 +86,9 @@ public class UIPointJackpotWin : MonoBehaviour
             if (mJackpotCountText[i] != null)
             {
                 mJackpotCountText[i].transform.localPosition = new Vector3(mJackpotCountText[i].transform.localPosition.x, mPositionFromY);
-                // Dividing by a float power of ten keeps the digit for 10^i; 1234 at i=2 gives
-                // 12.34 % 10 = 2.34, which truncates to 2.
-                mJackpotCountText[i].text = ((int) (jackpotNum / Mathf.Pow(10, i) % 10)).ToString();
+                // Dividing by a whole power of ten keeps the digit for 10^i; 1234 at i=2 gives
+                // 12 % 10 = 2.
+                mJackpotCountText[i].text = (jackpotNum / (long)Mathf.Pow(10, i) % 10).ToString();
                 mJackpotCountText[i].gameObject.SetActive(false);
             }
         }

@@ -137,4 +137,22 @@ namespace DominoProto
     {
         public int val;
     }
+
+    /// <summary>
+    /// One seat of a game history record: betState 1 is a fold.
+    /// </summary>
+    [System.Serializable]
+    public class hisMemberInfo
+    {
+        public bool bIsSet;
+        public bool bIsPlay;
+        public string name;
+        public int iChairId;
+        public long winJetton;
+        public long feeJetton;
+        public long totalJetton;
+        public string icon;
+        public int[] handCards;
+        public int betState;
+    }
 }

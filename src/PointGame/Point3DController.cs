@@ -191,8 +191,8 @@ namespace PointGame
                 meshIndex += 7 - i;
             }
             meshIndex += cardValue % 10 - tens;
-            // The result is clamped to the range 0 to m_CardMesh.Length.
-            meshIndex = Mathf.Clamp(meshIndex, 0, m_CardMesh.Length);
+            // The result is clamped to the meshes' indexes, 0 to m_CardMesh.Length - 1.
+            meshIndex = Mathf.Clamp(meshIndex, 0, m_CardMesh.Length - 1);
             return m_CardMesh[meshIndex];
         }
 
@@ -389,10 +389,7 @@ namespace PointGame
                     {
                         heaps[i] = _CHIPS_HEAP_CLIP_[i];
                     }
-                    else
-                    {
-                        heapCount = i + 1;
-                    }
+                    heapCount = i + 1;
                 }
                 else
                 {
@@ -400,7 +397,7 @@ namespace PointGame
                 }
                 rest -= heaps[i];
             }
-            // This stays -1 only when no heap got a nonzero remainder.
+            // This stays -1 only when no heap was filled.
             if (heapCount == -1)
             {
                 Debug.LogError("error at calc heap array: " + amount);
@@ -584,9 +581,9 @@ namespace PointGame
         }
 
         /// <summary>
-        /// Raises the shown count by count, capped at 4 × capacity. The SetActive loop starts one
-        /// below the old count and ends two below the new one. From 0 with count 4, items 0 to 2
-        /// are turned on and the count becomes 4.
+        /// Raises the shown count by count, capped at 4 × capacity, turning on the items from the
+        /// old count up to one below the new one. From 0 with count 4, items 0 to 3 are turned on
+        /// and the count becomes 4.
         /// </summary>
         internal void ShowFakeCards(int count)
         {
@@ -599,8 +596,8 @@ namespace PointGame
             {
                 showCount = _curFakeCardInMidMaxCount;
             }
-            int start = Mathf.Clamp(_curFakeCardInMidShowCount - 1, 0, _curFakeCardInMidMaxCount);
-            for (int i = start; i < showCount - 1; i++)
+            int start = Mathf.Clamp(_curFakeCardInMidShowCount, 0, _curFakeCardInMidMaxCount);
+            for (int i = start; i < showCount; i++)
             {
                 if (i >= _curFakeCardInMidMaxCount)
                 {
@@ -628,7 +625,7 @@ namespace PointGame
             {
                 return;
             }
-            CancelSeatChipFlights(poolIndex);
+            _tableChips[poolIndex].CancelFlyAndRefresh();
             _tableChips[poolIndex].SetChipsState(vy.NONE, amount);
         }
 
@@ -1005,8 +1002,9 @@ namespace PointGame
         }
 
         /// <summary>
-        /// Clears every forward stack, then flies the pool chips to the seat. Each pool's
-        /// completion adds chips to the seat, updates its panel and sets the pot text to zero.
+        /// Clears every forward stack, then flies the pool chips to the seat. Once every pool has
+        /// completed, chips are added to the seat, its panel is updated and the pot text is set to
+        /// zero.
         /// </summary>
         internal void PushChipsToPool(int chairId, long mainAmount, long chips, long sideAmount, bool animate)
         {
@@ -1015,10 +1013,16 @@ namespace PointGame
                 return;
             }
             ClearSendChipsAll();
+            // The seat is credited once, when the last pool has reported (an empty one at once).
+            int pending = _tableChips.Length;
             for (int i = 0; i < _tableChips.Length; i++)
             {
                 _tableChips[i].FlyChipsOut(animate, _playerChips[chairId].PlayerChips.GetChipExitPositions(_CHIPS_HEAP_CLIP_.Length), delegate
                 {
+                    if (--pending > 0)
+                    {
+                        return;
+                    }
                     _playerChips[chairId].PlayerChips.AddChipsAndRefresh(chips);
                     _playerInfo[chairId].pqi(chips, mainAmount, sideAmount);
                     UpdateTableChipPoolText(0L);
@@ -1089,10 +1093,16 @@ namespace PointGame
                 return;
             }
             ClearSendChipsAll();
+            // The seat is credited once, when the last pool has reported (an empty one at once).
+            int pending = _tableChips.Length;
             for (int i = 0; i < _tableChips.Length; i++)
             {
                 _tableChips[i].FlyChipsOut(animate, _playerChips[chairId].PlayerChips.GetChipExitPositions(_CHIPS_HEAP_CLIP_.Length), delegate
                 {
+                    if (--pending > 0)
+                    {
+                        return;
+                    }
                     _playerChips[chairId].PlayerChips.AddChipsAndRefresh(chips);
                     _playerInfo[chairId].pqi(chips, mainAmount, sideAmount);
                     UpdateTableChipPoolText(0L);
@@ -1297,10 +1307,7 @@ namespace PointGame
                     {
                         heaps[i] = _CHIPS_HEAP_CLIP_[i];
                     }
-                    else
-                    {
-                        heapCount = i + 1;
-                    }
+                    heapCount = i + 1;
                 }
                 else
                 {
@@ -1465,8 +1472,8 @@ namespace PointGame
             {
                 showCount = _curFakeCardInMidMaxCount;
             }
-            int start = Mathf.Clamp(_curFakeCardInMidShowCount - 1, 0, _curFakeCardInMidMaxCount);
-            for (int i = start; i < showCount - 1; i++)
+            int start = Mathf.Clamp(_curFakeCardInMidShowCount, 0, _curFakeCardInMidMaxCount);
+            for (int i = start; i < showCount; i++)
             {
                 if (i >= _curFakeCardInMidMaxCount)
                 {
@@ -1534,7 +1541,7 @@ namespace PointGame
             {
                 return;
             }
-            CancelSeatChipFlights(poolIndex);
+            _tableChips[poolIndex].CancelFlyAndRefresh();
             _tableChips[poolIndex].SetChipsState(vy.NONE, amount);
         }
 
@@ -1643,7 +1650,7 @@ namespace PointGame
                 meshIndex += 7 - i;
             }
             meshIndex += cardValue % 10 - tens;
-            meshIndex = Mathf.Clamp(meshIndex, 0, m_CardMesh.Length);
+            meshIndex = Mathf.Clamp(meshIndex, 0, m_CardMesh.Length - 1);
             return m_CardMesh[meshIndex];
         }
 

@@ -54,7 +54,8 @@ namespace PointGame
             var isBigPrize = false;
             foreach (var conWin in mPointReportData.AllJackpotWinRes)
             {
-                if (conWin.CharId == LMMonoSingleton<LobbyManager>.GetInstance().GameUserId && conWin.winJetton >= winJackPot)
+                // CharId is a chair, matched as the jackpot display matches it.
+                if (conWin.CharId == LMMonoSingleton<LobbyManager>.GetInstance().GameUserIndex && conWin.winJetton >= winJackPot)
                 {
                     isBigPrize = true;
                 }
@@ -161,8 +162,6 @@ namespace PointGame
             UnityEngine.Debug.LogError("processJactPotWin" + mPointReportData.AllJackpotWinRes);
             if (mPointReportData.AllJackpotWinRes != null)
             {
-                // Matches by GameUserIndex here, while ProcessWin matches CharId against
-                // GameUserId.
                 int CharId = LMMonoSingleton<LobbyManager>.GetInstance().GameUserIndex;
                 for (int i = 0; i < mPointReportData.AllJackpotWinRes.Length; i++)
                 {

@@ -20,8 +20,9 @@ namespace v
 		}
 		public void OnStateEnter()
 		{
-			string gameId = LMMonoSingleton<LobbyManager>.GetInstance().GetRoomBody().gameid;
-			if (!mRootPages.TryGetValue(gameId, out mPage))
+			ClientProto.SC_CMD_ROOM_ENTER_body room = LMMonoSingleton<LobbyManager>.GetInstance().GetRoomBody();
+			string gameId = room.gameid;
+			if (!mRoomPages.TryGetValue(RoomKey(room), out mPage) && !mRootPages.TryGetValue(gameId, out mPage))
 			{
 				UnityEngine.Debug.LogError("No root page for game " + gameId);
 				return;
@@ -35,5 +36,18 @@ namespace v
 				UIManager.ClosePage(mPage);
 			}
 		}
+
+		#region POINTGAME
+		/// <summary>Rooms of a game that show another root page, by game id and room type: game 5's rooms of type 1 are the 3D table.</summary>
+		static readonly Dictionary<string, string> mRoomPages = new Dictionary<string, string>
+		{
+			{ "5/1", "RootForPointGame" },
+		};
+
+		static string RoomKey(ClientProto.SC_CMD_ROOM_ENTER_body room)
+		{
+			return room.gameid + "/" + (room.roomInfo != null ? room.roomInfo.roomtype : 0);
+		}
+		#endregion
 	}
 }
