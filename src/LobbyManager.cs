@@ -99,4 +99,12 @@ public class LobbyManager : LMMonoSingleton<LobbyManager>
     /// <summary>The same send as OnCSPlay: Oper's values are its bet types.</summary>
     public void SendCheckBetOper(Oper oper, long value) { OnCSPlay((int)oper, value); }
     #endregion
+
+    #region POINTGAME
+    /// <summary>The player's chair in the room entered, as the 3D domino table asks for it.</summary>
+    public int bkv() { return GetCharaterId(); }
+    public int GameUserIndex { get { return GetCharaterId(); } }
+
+    public void bqb(int betType, long betCount) { OnCSPlay(betType, betCount); }
+    #endregion
 }
