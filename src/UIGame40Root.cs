@@ -92,10 +92,7 @@ public class UIGame40Root : MonoBehaviour, IBetCallback, IRoomView
         {
             sInstance = null;
         }
-        if (LMMonoSingleton<MessageHub>.GetInstanceWithoutCreate() != null)
-        {
-            MessageHub.Remove(GameId, (int)LotterySubscription.SUBS_BET, OnSendBet);
-        }
+        MessageHub.Remove(GameId, (int)LotterySubscription.SUBS_BET, OnSendBet);
     }
     #endregion
 

@@ -81,16 +81,12 @@ namespace Game12
 
 		void OnDestroy()
 		{
-			// The hub may be gone first when everything is torn down; asking for it then would make a new one.
-			if (MessageHub.GetInstanceWithoutCreate() != null)
-			{
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_GAME_START, OnGameStart);
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_GAME_STOP_BET, OnStopBet);
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_BET, OnBet);
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_CLEAR_BET, OnClearBet);
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_COMP_CARDS_RES, OnResult);
-				MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_QUERY_BALL_LIST, OnBallList);
-			}
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_GAME_START, OnGameStart);
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_GAME_STOP_BET, OnStopBet);
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_BET, OnBet);
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_CLEAR_BET, OnClearBet);
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_COMP_CARDS_RES, OnResult);
+			MessageHub.Cancel(GameId, (int)BallGameSubscription.SUBS_QUERY_BALL_LIST, OnBallList);
 			if (Instance == this)
 			{
 				Instance = null;

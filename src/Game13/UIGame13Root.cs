@@ -88,15 +88,11 @@ namespace Game13
 
         void OnDestroy()
         {
-            // The hub may be gone first when everything is torn down; asking for it then would make a new one.
-            if (MessageHub.GetInstanceWithoutCreate() != null)
-            {
-                MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_GAME_START, OnGameStart);
-                MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_GAME_STOP_BET, OnStopBet);
-                MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_BET, OnBet);
-                MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_CLEAR_BET, OnClearBet);
-                MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_COMP_CARDS_RES, OnResult);
-            }
+            MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_GAME_START, OnGameStart);
+            MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_GAME_STOP_BET, OnStopBet);
+            MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_BET, OnBet);
+            MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_CLEAR_BET, OnClearBet);
+            MessageHub.Cancel(GameId, (int)LotteryBetSubscription.SUBS_COMP_CARDS_RES, OnResult);
             if (sInstance == this)
             {
                 sInstance = null;

@@ -119,10 +119,7 @@ namespace Game17
             {
                 LMMonoSingleton<GlobalEventNotify>.GetInstance().RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
             }
-            if (MessageHub.GetInstanceWithoutCreate() != null)
-            {
-                MessageHub.Remove(GameId, (int)DragonJackpotSubscription.SUBS_QUERY_ROOM_HISTROY_DETAIL, OnRecordDetail);
-            }
+            MessageHub.Remove(GameId, (int)DragonJackpotSubscription.SUBS_QUERY_ROOM_HISTROY_DETAIL, OnRecordDetail);
             if (_instance == this)
             {
                 _instance = null;

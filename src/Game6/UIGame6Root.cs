@@ -48,13 +48,9 @@ namespace Game6
 
         void OnDestroy()
         {
-            // On quitting, the hub may be gone before this page.
-            if (MessageHub.GetInstanceWithoutCreate() != null)
+            foreach (int subcmd in BalanceReplies)
             {
-                foreach (int subcmd in BalanceReplies)
-                {
-                    MessageHub.Cancel(GameId, subcmd, OnBalance);
-                }
+                MessageHub.Cancel(GameId, subcmd, OnBalance);
             }
             UIManager.baq(UIGame6Config.S_GAME6_CHIPSPAGE);
             if (sInstance == this)

@@ -84,8 +84,7 @@ namespace Game7
 
         void OnDestroy()
         {
-            // On quitting, the hub may be gone before this page.
-            if (mHandlers != null && MessageHub.GetInstanceWithoutCreate() != null)
+            if (mHandlers != null)
             {
                 foreach (var handler in mHandlers)
                 {
