@@ -15,7 +15,6 @@ public class Game25Tests
     internal static void Enter(TestServer server, string gameId, string fixRoomPrivate, int screen = 0)
     {
         Harness.Login(server);
-        Debug.LastException = null;
         if (screen != 0) PlayerPrefs.SetInt("Screen", screen);
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"" + gameId + "\",\"roomid\":\"r1\",\"roomInfo\":{\"fixRoomPrivate\":" + JsonSerializer.Serialize(fixRoomPrivate) + "}}}");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame" + gameId + "Root") != null));

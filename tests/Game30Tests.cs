@@ -37,7 +37,6 @@ public class Game30Tests
     static UIGame30Root Open(TestServer server, TableInfo table = null, string memberId = "7")
     {
         Harness.Login(server);
-        Debug.LastException = null;
         server.Send(Enter(table ?? Table(), memberId));
         Assert.True(Harness.Until(() => UIGame30Root.GetInstance() != null && Harness.Text(H + "RoomId") != ""), "no table");
         return UIGame30Root.GetInstance();

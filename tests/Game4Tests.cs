@@ -14,7 +14,6 @@ public class Game4Tests
     static void Enter(TestServer server)
     {
         Harness.Login(server);
-        Debug.LastException = null;
         Join(server);
     }
 

@@ -15,7 +15,6 @@ public class Game5Tests
     /// <summary>Logs in and enters a domino room: the player ("7") sits on chair 2 (seat 0), player "8" on chair 3 (seat 1).</summary>
     static TestServer Enter()
     {
-        Debug.LastException = null;
         var server = new TestServer();
         Harness.Login(server);
         server.Send("""{"cmd":31,"body":{"result":true,"gameid":"5","roomid":"r5","memberlist":[{"id":"7","chair":2},{"id":"8","chair":3}]}}""");

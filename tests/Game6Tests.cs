@@ -10,7 +10,6 @@ public class Game6Tests
 
     static void Enter(TestServer server)
     {
-        Debug.LastException = null;
         Harness.Login(server);
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"6\",\"roomInfo\":{\"fixRoomPrivate\":\"{\\\"coinToCash\\\":10,\\\"callInCoin\\\":1}\"}}}");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame6Root") != null));

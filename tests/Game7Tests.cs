@@ -11,7 +11,6 @@ public class Game7Tests
 
     static void Enter(TestServer server, int roomType, string status = "")
     {
-        Debug.LastException = null;
         Harness.Login(server);
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"7\",\"roomInfo\":{\"roomtype\":" + roomType
             + ",\"fixRoomPrivate\":\"{\\\"blindShow\\\":[100,10,50,500,1000]" + status + "}\"}}}");

@@ -7,11 +7,6 @@ public class LobbyTests
 {
     const string Lobby = "Canvas/UILobbyForVertical/";
 
-    public LobbyTests()
-    {
-        Debug.LastException = null;
-    }
-
     /// <summary>Logs in as Harness.Login does, but leaves the lobby's opening queries to the test.</summary>
     static void Open(TestServer server, string name = "Ann", bool cashier = false)
     {

@@ -17,7 +17,6 @@ public class PointGameTests
     /// </summary>
     static TestServer Enter()
     {
-        Debug.LastException = null;
         var server = new TestServer();
         Harness.Login(server);
         server.Send("""
