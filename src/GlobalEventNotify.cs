@@ -22,14 +22,16 @@ public class GlobalEventNotify : LMMonoSingleton<GlobalEventNotify>
 
     public void AddMessageListener(ENG_KEY key, MessageHandler handler) { AddEventListener((int)key, handler); }
 
-    public void RemoveMessageListener(ENG_KEY key, MessageHandler handler)
+    public void RemoveEventListener(int eventId, MessageHandler handler)
     {
         List<MessageHandler> list;
-        if (mListeners.TryGetValue((int)key, out list))
+        if (mListeners.TryGetValue(eventId, out list))
         {
             list.Remove(handler);
         }
     }
+
+    public void RemoveMessageListener(ENG_KEY key, MessageHandler handler) { RemoveEventListener((int)key, handler); }
 
     public void DispatchEvent(int eventId, object data)
     {
@@ -42,8 +44,4 @@ public class GlobalEventNotify : LMMonoSingleton<GlobalEventNotify>
             }
         }
     }
-
-    #region game tables
-    public void RemoveEventListener(int eventId, MessageHandler handler) { RemoveMessageListener((ENG_KEY)eventId, handler); }
-    #endregion
 }

@@ -68,7 +68,7 @@ public class UIGame25Root : MonoBehaviour
         GlobalEventNotify events = LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate();
         if (events != null)
         {
-            events.RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
+            events.RemoveEventListener((int)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
         }
     }
     #endregion

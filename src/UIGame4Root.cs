@@ -43,7 +43,7 @@ public class UIGame4Root : MonoBehaviour
         if (notify != null)
         {
             // Each ENG_KEY is the event code it is raised under.
-            notify.RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
+            notify.RemoveEventListener((int)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
         }
         if (instance == this)
         {

@@ -115,8 +115,8 @@ public partial class UIGame5Root
 	void OnDisable()
 	{
 		GlobalEventNotify notify = LMMonoSingleton<GlobalEventNotify>.GetInstance();
-		notify.RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
-		notify.RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_SHOW_CHAT, OnChat);
+		notify.RemoveEventListener((int)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
+		notify.RemoveEventListener((int)ClientEventCode.EVENT_CMD_SHOW_CHAT, OnChat);
 	}
 
 	void OnDestroy()

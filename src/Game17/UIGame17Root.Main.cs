@@ -117,7 +117,7 @@ namespace Game17
         {
             if (LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate() != null)
             {
-                LMMonoSingleton<GlobalEventNotify>.GetInstance().RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
+                LMMonoSingleton<GlobalEventNotify>.GetInstance().RemoveEventListener((int)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
             }
             MessageHub.Remove(GameId, (int)DragonJackpotSubscription.SUBS_QUERY_ROOM_HISTROY_DETAIL, OnRecordDetail);
             if (_instance == this)

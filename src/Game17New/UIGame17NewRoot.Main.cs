@@ -61,7 +61,7 @@ namespace Game17New
 		{
 			if (LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate() != null)
 			{
-				LMMonoSingleton<GlobalEventNotify>.GetInstance().RemoveMessageListener((ENG_KEY)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
+				LMMonoSingleton<GlobalEventNotify>.GetInstance().RemoveEventListener((int)ClientEventCode.EVENT_CMD_GAME_MSG, OnGameMessage);
 			}
 			if (_instance == this)
 			{
