@@ -574,9 +574,10 @@ public partial class UIGame30Root : MonoBehaviour
                         }
                         else
                         {
-                            // Otherwise the balance comes from the hold reply, and the gamble
-                            // slots already taken are copied for the gamble wheel.
-                            myMoney = packetMe.allPacketJetton;
+                            // Otherwise the balance comes from the hold reply, with the win a
+                            // save lands on, and the gamble slots already taken are copied for
+                            // the gamble wheel.
+                            myMoney = packetMe.allPacketJetton + myWinCoin;
                             textMoney.text = MoneyFormatter.Format(packetMe.allPacketJetton);
 
                             if ((packet.gambleButton != null) && (packet.gambleButton.Length > 0))

@@ -402,6 +402,11 @@ public partial class UIGame30Root : MonoBehaviour
     /// </summary>
     private void CreateBetOdds()
     {
+        // The entries of an earlier build go first, so each bet stands once in each panel.
+        foreach (Transform old in oddsContainer.transform)
+            Destroy(old.gameObject);
+        foreach (Transform old in oddsContainerS.transform)
+            Destroy(old.gameObject);
         for (int i = 0; i < betArry.Count; i++)
         {
             BetClickHandler handler = new BetClickHandler();
@@ -640,6 +645,7 @@ public partial class UIGame30Root : MonoBehaviour
         for (int i = 0; i < 5; i++)
         {
             fiveHold[i].transform.Find("Card_back").gameObject.SetActive(isBool);
+            fiveHoldS[i].transform.Find("Card_back").gameObject.SetActive(isBool);
         }
     }
 

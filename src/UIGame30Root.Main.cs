@@ -63,6 +63,8 @@ public partial class UIGame30Root : MonoBehaviour
         dealOrDrwS.transform.Find("Image").GetComponent<Image>().sprite = dealOrDraw[1];
         roomP.transform.parent.gameObject.SetActive(a.periode != 0);
         roomP.text = a.periode.ToString();
+        roomPS.gameObject.SetActive(a.periode != 0);
+        roomPS.text = a.periode.ToString();
         changeTitle.SetActive(true);
         changeTitleS.SetActive(true);
         winCardType.SetActive(false);
@@ -270,12 +272,8 @@ public partial class UIGame30Root : MonoBehaviour
         mGameState = gaming ? GameState.Gaming : GameState.GameEnd;
     }
 
-    /// <summary>The bet buttons of both layouts answer or not.</summary>
-    void HandleButton(bool a)
-    {
-        changeOdds.interactable = a;
-        changeOddsS.interactable = a;
-    }
+    /// <summary>The card backs, as the vertical layout's restore names SetCardBackVisible.</summary>
+    void HandleButton(bool a) { SetCardBackVisible(a); }
 
     void SetCardsEnabled(bool a)
     {

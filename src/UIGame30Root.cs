@@ -429,7 +429,8 @@ public partial class UIGame30Root : MonoBehaviour
     /// Rebuilds the whole table from the room-enter body, used on room update and on reconnect.
     /// Count tweens are killed first so an old count cannot write over the new values.
     /// StopAllCoroutines runs before RestoreGameState so no old deal or settle routine runs against
-    /// the restored state.
+    /// the restored state. RestoreGameState restores the horizontal layout and ApplyTableState the
+    /// vertical one.
     /// </summary>
     private void ApplyRoomData()
     {
@@ -452,8 +453,8 @@ public partial class UIGame30Root : MonoBehaviour
         cardRot = false;
         curRoomType = mInfo.roomType;
         // Whoever is first in the member list owns the table; anyone else watching gets the
-        // spectator view with cashier, balance, deal and refresh hidden. An empty member list
-        // counts as player.
+        // spectator view with cashier, balance, deal and refresh hidden in both layouts. An empty
+        // member list counts as player.
         if (mBody.memberlist.Length >= 1 && mBody.memberlist[0].id != LMMonoSingleton<LoginManager>.GetInstance().mAccountBaseInfo.id)
         {
             Debug.Log((object)"我是观众");
@@ -461,6 +462,10 @@ public partial class UIGame30Root : MonoBehaviour
             ((Component)((Component)textMoney).transform.parent).gameObject.SetActive(false);
             ((Component)dealOrDrw).gameObject.SetActive(false);
             ((Component)refreshCoin).gameObject.SetActive(false);
+            cashierS.gameObject.SetActive(false);
+            textMoneyS.gameObject.SetActive(false);
+            dealOrDrwS.gameObject.SetActive(false);
+            refreshCoinS.gameObject.SetActive(false);
             viewMode.gameObject.SetActive(true);
             state = PlayerState.meAudience;
         }
@@ -476,8 +481,8 @@ public partial class UIGame30Root : MonoBehaviour
         winRayol.SetActive(false);
         localStart = 0;
         onlineStart = 0;
-        // The server list is appended in reverse. betArry is never cleared here, so calling this
-        // again adds the bets a second time.
+        // The server list is taken in reverse, in place of the one of an earlier build.
+        betArry.Clear();
         for (int index = mInfo.betArry.Length - 1; index >= 0; --index)
             betArry.Add(mInfo.betArry[index]);
         CreateBetOdds();
@@ -496,6 +501,9 @@ public partial class UIGame30Root : MonoBehaviour
         ((Component) ((Component) changeOdds).transform.parent.Find("TextNum")).GetComponent<Text>().text = myOdds.ToString();
         ((Component) ((Component) roomP).transform.parent).gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
         roomP.text = mInfo.gameUniqueId.ToString();
+        changeOddsS.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
+        roomPS.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
+        roomPS.text = mInfo.gameUniqueId.ToString();
         roomId.text = mRoom.roomId.ToString();
         if (mBody.memberlist.Length > 0)
         {
@@ -509,6 +517,7 @@ public partial class UIGame30Root : MonoBehaviour
             headImg.sprite = UIManager.GetHeadSprite(Int32.Parse(myPlayer.icon));
         }
         textMoney.text = MoneyFormatter.FormatCoinString(myMoney);
+        textMoneyS.text = MoneyFormatter.FormatCoinString(myMoney);
         animMask.SetActive(false);
         animMaskS.SetActive(false);
         // Jackpot scores are cut to int, so values above int.MaxValue wrap.
@@ -526,6 +535,7 @@ public partial class UIGame30Root : MonoBehaviour
         if (mInfo.bIsReset)
             UIGame30SitchFruits.GetInstance().ResetState();
         RestoreGameState(mInfo, GAMESTATE);
+        ApplyTableState(mInfo, GAMESTATE);
     }
     private void OnUpdateRoomData(int kff, object kfg)
     {
@@ -586,6 +596,10 @@ public partial class UIGame30Root : MonoBehaviour
             ((Component)((Component)textMoney).transform.parent).gameObject.SetActive(false);
             ((Component)dealOrDrw).gameObject.SetActive(false);
             ((Component)refreshCoin).gameObject.SetActive(false);
+            cashierS.gameObject.SetActive(false);
+            textMoneyS.gameObject.SetActive(false);
+            dealOrDrwS.gameObject.SetActive(false);
+            refreshCoinS.gameObject.SetActive(false);
             viewMode.gameObject.SetActive(true);
             state = PlayerState.meAudience;
         }
@@ -601,6 +615,7 @@ public partial class UIGame30Root : MonoBehaviour
         winRayol.SetActive(false);
         localStart = 0;
         onlineStart = 0;
+        betArry.Clear();
         for (int index = mInfo.betArry.Length - 1; index >= 0; --index)
             betArry.Add(mInfo.betArry[index]);
         CreateBetOdds();
@@ -617,6 +632,9 @@ public partial class UIGame30Root : MonoBehaviour
         ((Component) ((Component) changeOdds).transform.parent.Find("TextNum")).GetComponent<Text>().text = myOdds.ToString();
         ((Component) ((Component) roomP).transform.parent).gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
         roomP.text = mInfo.gameUniqueId.ToString();
+        changeOddsS.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
+        roomPS.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
+        roomPS.text = mInfo.gameUniqueId.ToString();
         roomId.text = mRoom.roomId.ToString();
         if (mBody.memberlist.Length > 0)
         {
@@ -628,6 +646,7 @@ public partial class UIGame30Root : MonoBehaviour
             headImg.sprite = UIManager.GetHeadSprite(Int32.Parse(myPlayer.icon));
         }
         textMoney.text = MoneyFormatter.FormatCoinString(myMoney);
+        textMoneyS.text = MoneyFormatter.FormatCoinString(myMoney);
         animMask.SetActive(false);
         animMaskS.SetActive(false);
         SetJackpotStart((int)mInfo.localJackpotScore, (int)mInfo.onlineJackpotScore);
@@ -642,6 +661,7 @@ public partial class UIGame30Root : MonoBehaviour
         if (mInfo.bIsReset)
             UIGame30SitchFruits.GetInstance().ResetState();
         RestoreGameState(mInfo, GAMESTATE);
+        ApplyTableState(mInfo, GAMESTATE);
     }
 
     /// <summary>

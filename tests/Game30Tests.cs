@@ -216,6 +216,7 @@ public class Game30Tests
             using var server = new TestServer();
             Open(server);
             Assert.False(Harness.Find(H).activeSelf);
+            Assert.Equal(new[] { "1,000", "88", "10" }, new[] { "Money", "Period", "Bet/TextNum" }.Select(t => Harness.Text(V + t)));
             Harness.Click(V + "Bet/Change");
             Assert.True(Harness.Find(V + "Odds").activeSelf);
             Harness.Click(V + "Odds/Container/50");
@@ -226,6 +227,10 @@ public class Game30Tests
             Harness.Click(V + "Deal");
             Assert.Equal(50, Sent<CS_SUBS_GAME_START>(server, 1).iBet);
             Assert.True(Harness.Until(() => Harness.Find(V + "Odds").GetComponent<RectTransform>().sizeDelta.y == 0));
+            server.Send(Msg(1, new SC_SUBS_GAME_START { cardList = Dealt, iBet = 50, periode = 89, logicSeq = 6 }));
+            Assert.True(Harness.Until(() => Sprite(V + "Cards/c4/poker") == "game30_card53"));
+            Assert.Equal("89", Harness.Text(V + "Period"));
+            Assert.DoesNotContain(Enumerable.Range(0, 5), i => Harness.Find(V + "Cards/c" + i + "/Card_back").activeSelf);
 
             AudioSource effects = Harness.Find("Canvas/UIGame30Root").GetComponent<AudioSource>();
             Harness.Click(V + "Music");
@@ -242,6 +247,7 @@ public class Game30Tests
             Assert.Equal("Bye", LMMonoSingleton<LobbyManager>.GetInstance().GetBackReason());
             Assert.Equal(777, LMMonoSingleton<LoginManager>.GetInstance().GetAccountInfo().coin);
             Assert.True(Harness.Until(() => UIGame30Root.GetInstance() == null));
+            Assert.Null(Harness.Find("Canvas/UILeaveRoomPage"));
         }
         finally
         {
@@ -290,6 +296,32 @@ public class Game30Tests
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame30Gamble") != null));
         Assert.Equal("250", Harness.Text("Canvas/UIGame30Gamble/Win"));
         Assert.False(Harness.Find(H + "Gamble").activeSelf);
+        foreach (string odds in new[] { H + "Odds/Container", V + "Odds/Container" })
+            Assert.Equal(new[] { "50", "20", "10" }, Harness.Find(odds).transform.Cast<Transform>().Select(t => t.name));
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void RestoredWinShowsInBothLayoutsAndItsSaveLandsOnTheBalancePlusTheWin()
+    {
+        using var server = new TestServer();
+        Open(server);
+        TableInfo result = Table(DrawGameState.enGameState_In_RESULT);
+        result.logicSeq = 10;
+        result.lastSubMessage = result.mLastHoldMsg = HoldMessage(2);
+        server.Send(Enter(result, reconnect: true));
+        Assert.True(Harness.Until(() => Harness.Text(H + "Money/Text") == "990"));
+        Assert.Equal("990", Harness.Text(V + "Money"));
+        Assert.True(Harness.Find(V + "Save").activeSelf);
+        Assert.Equal("250", Harness.Text(V + "PayTable/r7/num"));
+        for (int press = 0; press < 2; press++)
+        {
+            Harness.Click(H + "Save");
+            Sent<CS_SUBS_GAME_START>(server, 17);
+            server.Send(Msg(17, new object()));
+        }
+        Assert.True(Harness.Until(() => Harness.Text(H + "Money/Text") == "1,240"));
+        Assert.Equal("1,240", Harness.Text(V + "Money"));
         Assert.Null(Debug.LastException);
     }
 
@@ -306,6 +338,7 @@ public class Game30Tests
         using var server = new TestServer();
         Open(server);
         Assert.True(Harness.Until(() => Shown(H + "Jackpot/l3") == "1" && Shown(H + "Jackpot/o3") == "3"));
+        Assert.Equal("0", Shown(H + "Jackpot/o0"));
         server.Send(Msg(19, new SC_SUBS_QUERY_JACKPOT { localJackpotScore = 1250, onlineJackpotScore = 3400 }));
         Assert.True(Harness.Until(() => Shown(H + "Jackpot/l1") != "0"));
         Assert.NotEqual("5", Shown(H + "Jackpot/l1"));
@@ -348,6 +381,7 @@ public class Game30Tests
         Assert.False(Harness.Find(H + "Refresh").activeSelf);
         Assert.False(Harness.Find(H + "Money").activeSelf);
         Assert.True(Harness.Find(H + "ViewMode").activeSelf);
+        Assert.DoesNotContain(new[] { "Cashier", "Deal", "Refresh", "Money" }, t => Harness.Find(V + t).activeSelf);
         server.Send(Msg(1, new SC_SUBS_GAME_START { cardList = Dealt, iBet = 10, periode = 89, logicSeq = 6 }));
         Assert.True(Harness.Until(() => Sprite(H + "Deal/Image") == "game30_deal1"));
         Harness.Click(H + "Cards/c0");

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace v
 {
-	/// <summary>App state of a game: the root page of the game entered is shown while it lasts.</summary>
+	/// <summary>App state of a game: the root page of the game entered is shown while it lasts; leaving closes it and the leave page.</summary>
 	class CStateGame : ml
 	{
 		public const string Title = "CStateGame";
@@ -46,6 +46,7 @@ namespace v
 			{
 				UIManager.ClosePage(mPage);
 			}
+			UIManager.ClosePage(UIManager.LeaveRoomPage);
 		}
 
 		#region POINTGAME
