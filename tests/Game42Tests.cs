@@ -268,6 +268,23 @@ public class Game42Tests
     }
 
     [Fact]
+    public void ASecondResultOnTheOpenPageLeavesStandUpOneRequest()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string R = "Canvas/UIGame42ResultPage/";
+        Reply(server, 4, Result(1, 9000));
+        Assert.True(Harness.Until(() => Go(R) != null));
+        Reply(server, 4, Result(2, 9000));
+        Assert.True(Harness.Until(() => Shown(R + "Step1/Type1")));
+        Host.Advance(4.3f);
+        Harness.Click(R + "Step2/Panel/StandUp");
+        Assert.Equal(30, server.Receive<CS_CMD_ROOM_STANDUP>().cmd);
+        Assert.True(server.Silent());
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
     public void PlayRulesFirstTileToTheMiddleConfirmedWithoutFlightAndOnlyFittingTilesDrag()
     {
         using var server = new TestServer();

@@ -153,7 +153,9 @@ namespace Game42
 			SetPlayerItemDataDataForSituation(pResMsg, pCardIdxs, meIdx);
 
 			// Add listener
+			m_StandUpBtn.onClick.RemoveListener(OnClickStandUp);
 			m_StandUpBtn.onClick.AddListener(OnClickStandUp);
+			m_CarryOnBtn.onClick.RemoveListener(OnClickCarryOn);
 			m_CarryOnBtn.onClick.AddListener(OnClickCarryOn);
 
 			// Reset   
