@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Game 4's (Texas poker) table. It keeps the player's queued pre-action (PlayerActionChoice), which
-/// the pre-action bar sets and the action bar runs once on the player's next turn, and turns the
-/// game's messages into calls on the two bars.
+/// the pre-action bar or the server's pre-selection sets and the action bar runs once on the player's
+/// next turn, and turns the game's messages into calls on the two bars.
 /// </summary>
 public class UIGame4Root : MonoBehaviour
 {
@@ -64,6 +64,7 @@ public class UIGame4Root : MonoBehaviour
                 OnNoticeBet(msg.NoticeBet);
                 break;
             case PokerSubscriptionId.SUBS_PRE_SELECTION:
+                SetPreActionTag(msg.PreSelection.selectRes);
                 mUserBar.SyncPreSelection(msg.PreSelection);
                 break;
             case PokerSubscriptionId.SUBS_UPDATE_PRESELECTION:

@@ -212,7 +212,22 @@ public class Game4Tests
         Assert.Equal((0, ""), (root.GetPreActionTag(), Tinted()));
         Game(server, 9, "{\"selectRes\":4}");
         Assert.True(Harness.Until(() => Tinted() == "CallAnyButton"));
-        Assert.Equal(0, root.GetPreActionTag());
+        Assert.Equal(4, root.GetPreActionTag());
+    }
+
+    [Fact]
+    public void TheServersPreSelectionIsTheChoiceTheNextNoticeRuns()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        Game(server, 10, "{\"canSelect\":2}");
+        ShowsAfter("UserBar", "FoldButton,AllInButton");
+        Harness.Click(Root + "UserBar/AllInButton");
+        Game(server, 9, "{\"selectRes\":1}");
+        Assert.True(Harness.Until(() => Tinted() == "FoldButton"));
+        Notice(server, false, false, 200, 900);
+        Assert.Equal((1, 0L), SentBet(server));
+        Assert.Null(Debug.LastException);
     }
 
     [Fact]
