@@ -8,14 +8,14 @@ public class Game6Tests
 {
     const string Page = "Canvas/UIGame6ButChipsPage/";
 
-    static void Enter(TestServer server)
+    static void Enter(TestServer server, int coin = 100, int chips = 20)
     {
         Harness.Login(server);
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"6\",\"roomInfo\":{\"fixRoomPrivate\":\"{\\\"coinToCash\\\":10,\\\"callInCoin\\\":1}\"}}}");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame6Root") != null));
         Host.Frame();
-        // The server's balance: 100 coins held, 20 chips in the game.
-        server.Send("{\"cmd\":11,\"gameid\":\"6\",\"subcmd\":15,\"body\":{\"privatedata\":\"{\\\"nowCoin\\\":100,\\\"allPacketJetton\\\":20}\"}}");
+        // The server's balance: the coins held (100), the chips in the game (20).
+        server.Send("{\"cmd\":11,\"gameid\":\"6\",\"subcmd\":15,\"body\":{\"privatedata\":\"{\\\"nowCoin\\\":" + coin + ",\\\"allPacketJetton\\\":" + chips + "}\"}}");
         server.Silent();
     }
 
@@ -64,6 +64,25 @@ public class Game6Tests
         Harness.Click(Page + "Close");
         Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame6ButChipsPage") == null));
         Assert.Contains("sevenpoker_close", LMMonoSingleton<SoundManager>.GetInstance().GetComponents<AudioSource>().SelectMany(a => a.Played));
+        Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void AStepPastTheBalanceTakesTheWholeStepsItAffords()
+    {
+        using var server = new TestServer();
+        Enter(server, 95, 12);
+
+        // At 10:1, 95 afford nine, for 90; ten back is more than the nine, so the choice is undone.
+        Harness.Click("Canvas/UIGame6Root/CoinIn");
+        Step("AddTen", "9", "KEY_GAME6_BUYCHIPS_CASH5");
+        Step("ReduceTen", "0", "KEY_GAME6_BUYCHIPS_CASH95");
+        Harness.Click(Page + "Close");
+        Assert.True(Harness.Until(() => Harness.Find("Canvas/UIGame6ButChipsPage") == null));
+
+        // 12 chips afford one step of ten chips.
+        Harness.Click("Canvas/UIGame6Root/CoinOut");
+        Step("AddTen", "10", "KEY_GAME6_BUYCHIPS_COIN2");
         Assert.Null(Debug.LastException);
     }
 }

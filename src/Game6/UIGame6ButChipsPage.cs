@@ -194,14 +194,14 @@ namespace Game6
                     }
                     else
                     {
-                        // This branch adds all whole units left in the balance at once and
-                        // subtracts their cost.
-                        int remainTestCoins = Mathf.FloorToInt(mAllChips / oneCashCoin);
+                        // This branch adds at once the whole steps of one the balance affords,
+                        // at the cost and in the units of the branch above.
+                        int remainTestCoins = Mathf.FloorToInt(mAllChips / (oneCashCoin * mCurMultipe));
 
                         if (remainTestCoins > 0)
                         {
-                            int needCoin = remainTestCoins * oneCashCoin;
-                            mCurChips += remainTestCoins;
+                            int needCoin = remainTestCoins * oneCashCoin * mCurMultipe;
+                            mCurChips += remainTestCoins * oneCashCoin;
                             mAllChips -= needCoin;
                         }
                     }
@@ -221,12 +221,12 @@ namespace Game6
                     else
                     {
                         //不够购买代币的话，一次性购买剩余全部
-                        int remainTestCoins = Mathf.FloorToInt(mAllChips / mCurMultipe);
+                        int remainTestCoins = Mathf.FloorToInt(mAllChips / (oneCashCoin * mCurMultipe));
 
                         if (remainTestCoins > 0)
                         {
-                            int needCoin = remainTestCoins * mCurMultipe;
-                            mCurChips += remainTestCoins;
+                            int needCoin = remainTestCoins * oneCashCoin * mCurMultipe;
+                            mCurChips += needCoin;
                             mAllChips -= needCoin;
                         }
                     }
