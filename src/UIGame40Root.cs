@@ -38,6 +38,9 @@ public class UIGame40Root : MonoBehaviour, IBetCallback, IRoomView
     [SerializeField] Button m_DelButton;
     [SerializeField] Button m_SendButton;
     [SerializeField] Button m_ResetButton;
+    /// <summary>The orientation switch (UIWhirlSet): landscape, portrait.</summary>
+    [SerializeField] Button m_LandscapeButton;
+    [SerializeField] Button m_PortraitButton;
     [SerializeField] Text m_MarketText;
     [SerializeField] Text m_CoinText;
     [SerializeField] Text m_TotalText;
@@ -71,6 +74,8 @@ public class UIGame40Root : MonoBehaviour, IBetCallback, IRoomView
         m_DelButton.onClick.AddListener(() => OnKey(-1));
         m_SendButton.onClick.AddListener(SendBets);
         m_ResetButton.onClick.AddListener(ResetBets);
+        m_LandscapeButton.onClick.AddListener(() => GetComponent<UIWhirlSet>().SetLandscapeMode(true));
+        m_PortraitButton.onClick.AddListener(() => GetComponent<UIWhirlSet>().SetLandscapeMode(false));
         SC_SUBS_GAME_STATUS status = JsonUtility.FromJson<SC_SUBS_GAME_STATUS>(LMMonoSingleton<LobbyManager>.GetInstance().GetRoomBody().roomInfo.fixRoomPrivate);
         curCountryId = status.countryType;
         m_MarketText.text = WriteAllCoinData.GetProviderName(curCountryId);

@@ -134,7 +134,7 @@ public class Game40Tests : System.IDisposable
         Assert.False(Active(Root + "/CanvasV/Root_V"));
         Assert.Equal(UnityEngine.ScreenOrientation.LandscapeLeft, Screen.orientation);
 
-        Harness.Find(Root).GetComponent<UIWhirlSet>().SetLandscapeMode(false);
+        Harness.Click(Root + "/CanvasH/Root_H/ButtonPortrait");
         Assert.False(Active(Root + "/CanvasH/Root_H"));
         Assert.True(Active(Root + "/CanvasV/Root_V"));
         Assert.Equal(UnityEngine.ScreenOrientation.Portrait, Screen.orientation);
@@ -147,9 +147,12 @@ public class Game40Tests : System.IDisposable
         Screen.orientation = UnityEngine.ScreenOrientation.LandscapeLeft;
         server.Send("{\"cmd\":31,\"body\":{\"result\":true,\"gameid\":\"40\",\"roomInfo\":{\"fixRoomPrivate\":" + JsonSerializer.Serialize(Status) + "}}}");
         Assert.True(Harness.Until(() => Harness.Find(Root) != null));
+        Host.Frame();
         Assert.True(Active(Root + "/CanvasV/Root_V"));
         Assert.False(Active(Root + "/CanvasH/Root_H"));
         Assert.Equal(UnityEngine.ScreenOrientation.Portrait, Screen.orientation);
+        Harness.Click(Root + "/CanvasV/Root_V/ButtonLandscape");
+        Assert.True(Active(Root + "/CanvasH/Root_H") && PlayerPrefs.GetInt("Screen") == 1);
         Assert.Null(Debug.LastException);
     }
 }
