@@ -25,6 +25,10 @@ public class FiveJokerAmountManager : MonoBehaviour
             onlineBouns[digits.Length - 1 - i].SetDisplayedDigit(digits[i].ToString());
             digitText += digits[i];
         }
+        for (int i = digits.Length; i < onlineBouns.Length; i++)
+        {
+            onlineBouns[i].SetDisplayedDigit("0");
+        }
 
         // The counter value is recorded without animation, so the roll to zero after the wait
         // starts from the digits just shown. int.Parse throws on an empty string or a non-digit.
@@ -126,6 +130,10 @@ public class FiveJokerAmountManager : MonoBehaviour
         {
             onlineBouns[digits.Length - 1 - i].SetDisplayedDigit(digits[i].ToString());
             digitText += digits[i];
+        }
+        for (int i = digits.Length; i < onlineBouns.Length; i++)
+        {
+            onlineBouns[i].SetDisplayedDigit("0");
         }
 
         startOnline = int.Parse(digitText);
