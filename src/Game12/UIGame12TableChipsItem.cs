@@ -30,7 +30,7 @@ namespace Game12
         /// This one list holds the pulse tweens for every cell and both layouts. Turning any cell
         /// off kills all of them.
         /// </summary>
-        private List<Tweener> ShanShuoTweener;
+        private List<Tweener> ShanShuoTweener = new List<Tweener>();
         private bool IsCanClick = true;
 
         public TableClickDelegate onTableClickEvent;
