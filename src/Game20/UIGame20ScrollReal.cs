@@ -299,7 +299,7 @@ namespace Game20
                         {
                             _fakeDataScroll[j][i] = dataCount;
                         }
-                    } while (totalResult[_fakeDataScroll[j][i] - 1] <= 0);
+                    } while (_fakeDataScroll[j][i] <= 0 || totalResult[_fakeDataScroll[j][i] - 1] <= 0);
                     dataCount = _fakeDataScroll[j][i];
                 }
                 Array.ConstrainedCopy(_curShowDataScroll[j], 0, _fakeDataScroll[j], 0, m_PerScrollImgCount);
