@@ -18,6 +18,8 @@ namespace Game21
         [SerializeField]
         private GameObject m_NoWinDisPrefabGo;
 
+        private List<GameObject> m_ShownItems;
+
         internal void ShowNoWinIcons(string title, string[] bottomTexts, Sprite[] icons)
         {
             var items = new List<GameObject>();
@@ -155,6 +157,15 @@ namespace Game21
 
         private void ShowRecord(string title, string[] bottomTexts, List<GameObject> items, bool squareGrid)
         {
+            if (null != m_ShownItems)
+            {
+                m_ShownItems.ForEach((old) =>
+                {
+                    if (null != old)
+                        Destroy(old);
+                });
+            }
+            m_ShownItems = items;
             // Templates are hidden after the copies are made; copies were activated on their own,
             // so they stay visible.
             m_WinDisPrefabGo.SetActive(false);
