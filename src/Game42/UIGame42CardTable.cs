@@ -751,7 +751,7 @@ namespace Game42
 		{
 			UIGame42CardTable.Item item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 			item.Placement = UIGame42CardTable.CardPlacement.Top;
-			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en61);
+			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en16);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y += lastItem.GetCardSize().y + item.GetCardSize().y;
 			bool flag = !lastItem.IsLayoutSettled();
