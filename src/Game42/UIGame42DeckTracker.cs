@@ -198,7 +198,7 @@ namespace Game42
             // identical call does not restart the slide.
             if (_curDisplayCnt[index] == value)
                 return;
-            if (m_PointCntDisTextAry[index].text == value.ToString())
+            if (_changeTwAry[index] == null && m_PointCntDisTextAry[index].text == value.ToString())
                 return;
 
             if (m_PointCntChangeTextAry[index].text == value.ToString())
@@ -263,7 +263,8 @@ namespace Game42
                     m_DisCardAry[i].SetCannotDisColor();
             }
 
-            m_PointClickImgAry[index].enabled = true;
+            if (m_PointClickImgAry[index] != null)
+                m_PointClickImgAry[index].enabled = true;
 
             // The full-screen mask opens with the panel. Tapping it is the way to close the panel
             // and clear the selection.
@@ -287,7 +288,8 @@ namespace Game42
             // This clears every highlight, not only the tapped one, because ShowCards does not
             // clear earlier highlights.
             for (int i = 0; i < m_PointClickImgAry.Length; i++)
-                m_PointClickImgAry[i].enabled = false;
+                if (m_PointClickImgAry[i] != null)
+                    m_PointClickImgAry[i].enabled = false;
         }
         #endregion
 
