@@ -124,8 +124,27 @@ public class Game42Tests
         Assert.Equal("g42_point_5", Laid("16").transform.Find("Front/Tens").GetComponent<Image>().sprite.name); // reversed: 6 faces the 6
         Assert.False(Shown(Hand + "16"));
         Assert.Contains("game_turn", Played());
+        Host.Advance(0.5f); // the order left is sent once the hand has closed the gap
         Assert.Equal(new[] { 1, 23, 45, 55, 22, 33 }, UIGame42Root.Instance.hav());
         Assert.Null(Debug.LastException);
+    }
+
+    [Fact]
+    public void APlayIsSentAlsoWhenAnotherTileIsTakenUpWhileTheHandClosesTheGap()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string Hand = Page + "Seat0/Hand/Drag/";
+        Status(server, "[16,26,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Go(Hand + "26") != null));
+        Host.Frame();
+        Reply(server, 2, "{'iCharId':0,'isFirst':false,'leftPoint':6,'rightPoint':6}");
+        Assert.True(Harness.Until(() => Shown(Hand + "1/Mask")));
+
+        Assert.True(Host.Drag(Go(Hand + "16"), new Vector2(-240, -300), new Vector2(30, 60)));
+        Host.Advance(0.33f); // the tile's 0.2 s flight is over, the hand's 0.2 s slide is not
+        Assert.True(Host.Drag(Go(Hand + "26"), new Vector2(-170, -300), new Vector2(-170, -300)));
+        Assert.Equal(16, JsonUtility.FromJson<CS_SUBS_SEND_BET>(server.Receive<CS_CMD_GAME_MESSAGE>().body.privatedata).card);
     }
 
     [Fact]

@@ -166,7 +166,14 @@ namespace Game42
             // Animate every remaining card to its slot in the current list order.
             DoCardDisplayMove();
 
-            // The table callback and the order sync wait until the slide has finished.
+            // toTableCard is -1 unless a card was played above.
+            if (toTableCard != -1)
+            {
+                //回调桌子，拖出手牌到台面
+                UIGame42Root.Instance.GameComCall(_curChoiceType, toTableCard, pointerWorldPos);
+            }
+
+            // The order sync and the cleanup below wait until the slide has finished.
             // DragCompeleted nulls the sequence, so null here means nothing is animating.
             if (_cardMoveSeq != null)
             {
@@ -176,13 +183,6 @@ namespace Game42
             else
             {
                 yield return null;
-            }
-
-            // toTableCard is -1 unless a card was played above.
-            if (toTableCard != -1)
-            {
-                //回调桌子，拖出手牌到台面
-                UIGame42Root.Instance.GameComCall(_curChoiceType, toTableCard, pointerWorldPos);
             }
 
             // Sends the hand order that is left after the drag, as card indices from left to
