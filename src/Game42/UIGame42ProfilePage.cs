@@ -165,7 +165,7 @@ namespace Game42
             m_CloseMaskBtnV.image.DOColor(color, 0.2f).SetDelay(0.3f);
         }
         /// <summary>
-        /// Clears _ptr again because a close from a button click does not clear it beforehand.
+        /// Clears _ptr again in case a close did not clear it beforehand.
         /// Without this, ShowPage would call Refresh on a removed page.
         /// </summary>
         private static void OnHideMaskComplete()
@@ -381,6 +381,10 @@ namespace Game42
         {
             SoundManager.GetInstance().playEffect(SoundKeys.ui_model_pop_close);
             PlayCloseAnim();
+            if (_ptr == this)
+            {
+                _ptr = null;
+            }
         }
         private static void OnShowVComplete()
         {
