@@ -396,5 +396,10 @@ public class Game5Tests
         Assert.Equal(0f, Find("ResultPage").transform.localScale.y);
         Assert.False(Active("Seats/Seat0/Result/WinText"));
         Assert.Null(Debug.LastException);
+
+        // A pot whose first card type is 0 still opens the page, with no item shown.
+        Game(server, 5, """{"GameResult":[{"CmpPlayerList":[{"CharId":2,"cardType":0}],"WinnerList":[2],"ShowKeyCard":[66],"winNoticeType":0}],"AllPlayerCmpRes":[]}""");
+        Assert.True(Harness.Until(() => Find("ResultPage").transform.localScale.y == 1f));
+        Assert.Null(Debug.LastException);
     }
 }

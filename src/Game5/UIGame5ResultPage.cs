@@ -47,8 +47,8 @@ namespace Game5
                 SoundManager.GetInstance().PlayAsync(LocManager.GetInstance().GetText(DominoEvent.DOMINO_SIX_GOD));
             }
             // cardType n selects item n - 1, so type 1 is the first item; a type of 0 or below
-            // gives a negative index, which this check does not catch.
-            if (states[0].cardType - 1 < mResultItemArray.Length)
+            // gives a negative index, which this check rejects.
+            if (states[0].cardType - 1 >= 0 && states[0].cardType - 1 < mResultItemArray.Length)
             {
                 mResultItemArray[states[0].cardType - 1].SetState(showKey, winNoticeType);
             }
