@@ -180,7 +180,7 @@ public class UIGame4TurnBar : MonoBehaviour
                     Debug.LogError("iAllInvaue:" + iAllInvaue + ":" + callvalue);
                     // All-in wins over call, and check is the last choice; the check button may be
                     // hidden at this point.
-                    if (iAllInvaue > 0)
+                    if (iAllInvaue > 0 && mTurnOperTapArray[4].gameObject.activeSelf)
                     {
                         OnClickHandler(mTurnOperTapArray[4].gameObject, null);
                     }
@@ -205,7 +205,7 @@ public class UIGame4TurnBar : MonoBehaviour
                 }
                 else if (openAutoOp == 6)
                 {
-                    if (iAllInvaue > 0)
+                    if (iAllInvaue > 0 && mTurnOperTapArray[4].gameObject.activeSelf)
                     {
                         OnClickHandler(mTurnOperTapArray[4].gameObject, null);
                     }

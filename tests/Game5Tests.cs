@@ -317,6 +317,10 @@ public class Game5Tests
         Choose(server, 2, "AllInButton");
         Game(server, 3, MyTurn + """ "callValue":100,"iAllInVal":800,"iAllInMost":1000}""");
         Assert.Equal(3, SentBet(server).betType);
+        // With the cap reached by the call, all-in is hidden and the preset calls.
+        Choose(server, 2, "AllInButton");
+        Game(server, 3, MyTurn + """ "callValue":500,"iAllInVal":800,"iAllInMost":1000,"iTurnJetton":500}""");
+        Assert.Equal(4, SentBet(server).betType);
         Assert.Null(Debug.LastException);
     }
 

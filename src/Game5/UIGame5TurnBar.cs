@@ -265,7 +265,7 @@ namespace Game5
                         Debug.LogError("iAllInvaue:"+allIn+":"+ callValue);
                         // Presets 4 and 6 prefer all-in, then call; only preset 4 falls back to
                         // slot 1.
-                        if (allIn > 0)
+                        if (allIn > 0 && this.mTurnOperTapArray[4].gameObject.activeSelf)
                         {
                             this.OnHandleItemClicked(this.mTurnOperTapArray[4].gameObject, null);
                         }
@@ -287,7 +287,7 @@ namespace Game5
                     }
                     else if (nIndex == 6)
                     {
-                        if (allIn > 0)
+                        if (allIn > 0 && this.mTurnOperTapArray[4].gameObject.activeSelf)
                         {
                             this.OnHandleItemClicked(this.mTurnOperTapArray[4].gameObject, null);
                         }

@@ -240,7 +240,7 @@ namespace PointGame
                     else if (queueBetButton == 4)
                     {
                         Debug.LogError("iAllInvaue:" + iAllInvaue + ":" + iAllInVal);
-                        if (iAllInvaue > 0)
+                        if (iAllInvaue > 0 && mTurnOperTapArray[4].gameObject.activeSelf)
                         {
                             OnClickItem(mTurnOperTapArray[4].gameObject, null);
                         }
@@ -262,7 +262,7 @@ namespace PointGame
                     }
                     else if (queueBetButton == 6)
                     {
-                        if (iAllInvaue > 0)
+                        if (iAllInvaue > 0 && mTurnOperTapArray[4].gameObject.activeSelf)
                         {
                             OnClickItem(mTurnOperTapArray[4].gameObject, null);
                         }
