@@ -671,6 +671,16 @@ namespace PointGame
                     goList[tmp_i][tmp_j].name = tmp_i.ToString() + "-" + tmp_j.ToString();
                 }
             }
+            for (int tmp_i = meshes.Length; tmp_i < goList.Count; ++tmp_i)
+            {
+                for (int tmp_j = 0; tmp_j < goList[tmp_i].Count; ++tmp_j)
+                {
+                    if (goList[tmp_i][tmp_j] != null)
+                    {
+                        goList[tmp_i][tmp_j].gameObject.SetActive(false);
+                    }
+                }
+            }
         }
         internal void ShowChipsView()
         {
