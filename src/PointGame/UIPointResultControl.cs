@@ -52,12 +52,15 @@ namespace PointGame
         void ProcessWin()
         {
             var isBigPrize = false;
-            foreach (var conWin in mPointReportData.AllJackpotWinRes)
+            if (mPointReportData.AllJackpotWinRes != null)
             {
-                // CharId is a chair, matched as the jackpot display matches it.
-                if (conWin.CharId == LMMonoSingleton<LobbyManager>.GetInstance().GameUserIndex && conWin.winJetton >= winJackPot)
+                foreach (var conWin in mPointReportData.AllJackpotWinRes)
                 {
-                    isBigPrize = true;
+                    // CharId is a chair, matched as the jackpot display matches it.
+                    if (conWin.CharId == LMMonoSingleton<LobbyManager>.GetInstance().GameUserIndex && conWin.winJetton >= winJackPot)
+                    {
+                        isBigPrize = true;
+                    }
                 }
             }
 
