@@ -69,9 +69,9 @@ namespace PointGame
             }
 
 
-            // cardType N uses item N-1, so a cardType of 0 gives index -1 and fails here; the
+            // cardType N uses item N-1, so a cardType of 0 gives index -1 and is rejected here; the
             // check above only logs it.
-            if (GameResult[0].cardType - 1 < mResultItemArray.Length)
+            if (GameResult[0].cardType - 1 >= 0 && GameResult[0].cardType - 1 < mResultItemArray.Length)
             {
                 mResultItemArray[GameResult[0].cardType - 1].InitItem(showKeyCard, winType);
             }
