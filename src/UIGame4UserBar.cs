@@ -242,7 +242,7 @@ public class UIGame4UserBar : MonoBehaviour
             }
         }
 
-        for (int i = 0; i < showBtn.Length; ++i)
+        for (int i = 0; i < showBtn.Length && i < this.mUserBarItemArray.Length; ++i)
         {
             if (null != this.mUserBarItemArray[i])
             {

@@ -136,8 +136,7 @@ namespace Game5
 					this.mUserBarItemArray[i].ResetState();
 				}
 			}
-			// Assumes the item array has at least 8 entries, otherwise this indexing throws.
-			for (int j = 0; j < array.Length; j++)
+			for (int j = 0; j < array.Length && j < this.mUserBarItemArray.Length; j++)
 			{
 				if (this.mUserBarItemArray[j] != null)
 				{

@@ -100,7 +100,7 @@ namespace PointGame
             }
 
             //设置可选择的选项
-            for (int i = 0; i < barActiveArray.Length; i++)
+            for (int i = 0; i < barActiveArray.Length && i < mUserBarItemArray.Length; i++)
             {
                 if (mUserBarItemArray[i] != null)
                 {
