@@ -181,15 +181,16 @@ public class TextAnimation : MonoBehaviour
     private IEnumerator OnStartBigWinJump()
     {
         long currentJump = mCurJumpValue;//当前跳转
-        char[] toArr = this.mToJumpValue.ToString().PadLeft(9, '0').ToCharArray();//目标跳转
+        int width = Mathf.Max(9, Mathf.Max(this.mToJumpValue.ToString().Length, this.mCurJumpValue.ToString().Length));
+        char[] toArr = this.mToJumpValue.ToString().PadLeft(width, '0').ToCharArray();//目标跳转
 
 
 
-        char[] curoffArr = this.mCurJumpValue.ToString().PadLeft(9, '0').ToCharArray();
+        char[] curoffArr = this.mCurJumpValue.ToString().PadLeft(width, '0').ToCharArray();
 
 
 
-        // Counts how many digits, from the left, are locked; the loop ends once all 9 are locked.
+        // Counts how many digits, from the left, are locked; the loop ends once all are locked.
         int haveSetNumCount = 0;//设置过开始数字确定的位数
         // The state for each digit is 0 while waiting to pass its starting digit, 1 while seeking
         // its target, and 2 when locked.
@@ -216,7 +217,7 @@ public class TextAnimation : MonoBehaviour
         //逐渐加大以及最终答案动画
         while (haveSetNumCount < toArr.Length)
         {
-            char[] curCharArr = currentJump.ToString().PadLeft(9, '0').ToCharArray();
+            char[] curCharArr = currentJump.ToString().PadLeft(width, '0').ToCharArray();
             if (mJumpTemp)//彩金跳转
             {
                 currentJump = (int)Mathf.Min(mJumpSpeed + currentJump, mToJumpValue);
@@ -283,9 +284,8 @@ public class TextAnimation : MonoBehaviour
 
             SwitchStrToChar(curCharArr, true);
 
-            // int.Parse holds at most 2147483647, and this string has nine digits, so it always
-            // fits.
-            currentJump = int.Parse(new string(curCharArr));
+            // long.Parse holds any string of this width, so it always fits.
+            currentJump = long.Parse(new string(curCharArr));
             yield return new WaitForSeconds(mJumpTime);
         }
 
