@@ -112,6 +112,8 @@ public partial class UIGame30Root : MonoBehaviour
                         Debug.Log("当前断线重连没有 收到卡牌信息 显示初始卡牌动画");
                         return;
                     }
+                    myOdds = holdCardData.iBet;
+                    myWinCoin = holdCardData.iWinScore;
                     changeTitleS.SetActive(false);
                     SetFiveHoldButtonsActive(false);
                     HandleButton(false);
