@@ -60,6 +60,7 @@ public class LotteryBetRow
         SecondId = secondId;
         ThirdId = thirdId;
         TypeIndex = typeIndex;
+        Kind = kind;
         TopOffset = position * -1f;
         length = 100f;
     }
