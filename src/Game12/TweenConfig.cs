@@ -4,15 +4,15 @@ namespace Game12
 {
 	/// <summary>
 	/// Game 12's screen values: the table's tilted layout, the tween times and the short amount form.
-	/// The tilted layout gives the horizontal table mTableTextPosH as position, mTableTextPosV as tilt
-	/// (rotation in degrees) and mTableChipRotH as scale, and the vertical table mTableChipScrollPosH
+	/// The tilted layout gives the horizontal table mTableTextPosH as position, mTableTiltH as tilt
+	/// (rotation in degrees) and mTableScaleH as scale, and the vertical table mTableChipScrollPosH
 	/// and mTableChipScaleH; UIGame12TableChips passes them on in that order.
 	/// </summary>
 	public static class TweenConfig
 	{
 		public static readonly Vector2 mTableTextPosH = new Vector2(0f, 60f);
-		public static readonly Vector2 mTableTextPosV = new Vector2(30f, 0f);
-		public static readonly Vector3 mTableChipRotH = new Vector3(0.9f, 0.9f, 1f);
+		public static readonly Vector2 mTableTiltH = new Vector2(30f, 0f);
+		public static readonly Vector3 mTableScaleH = new Vector3(0.9f, 0.9f, 1f);
 		public static readonly Vector2 mTableChipScrollPosH = new Vector2(0f, 40f);
 		public static readonly Vector3 mTableChipScaleH = new Vector3(0.9f, 0.9f, 1f);
 

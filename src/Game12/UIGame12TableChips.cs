@@ -90,16 +90,14 @@ namespace Game12
 
 			Vector2 TableTextPos = isactive ? TweenConfig.mTableTextPosH : Vector2.zero;
 			Vector2 TableChipsPos = isactive ? TweenConfig.mTableChipScrollPosH : Vector2.zero;
-			Vector2 TableChipsGridPos = isactive ? TweenConfig.mTableTextPosV : Vector2.zero;
-			// When inactive, rotation is set to Vector3.one, which means one degree on each axis
-			// and not zero.
-			Vector3 TableChipsRot = isactive ? TweenConfig.mTableChipRotH : Vector3.one;
+			Vector2 TableTiltH = isactive ? TweenConfig.mTableTiltH : Vector2.zero;
+			Vector3 TableScaleH = isactive ? TweenConfig.mTableScaleH : Vector3.one;
 			Vector3 TableChipsScale = isactive ? TweenConfig.mTableChipScaleH : Vector3.one;
 
 			//전체적용
-			Transform_Tween(mTableImgH, TableTextPos, TableChipsGridPos, TableChipsRot, TableTweenersH, isani);
-			Transform_Tween(mTableTextH, TableTextPos, TableChipsGridPos, TableChipsRot, TableTweenersH, isani);
-			Transform_Tween(CurTableChipsItem.GetFirstChildRectDup(), TableTextPos, TableChipsGridPos, TableChipsRot, TableChipsTweenersH, isani);
+			Transform_Tween(mTableImgH, TableTextPos, TableTiltH, TableScaleH, TableTweenersH, isani);
+			Transform_Tween(mTableTextH, TableTextPos, TableTiltH, TableScaleH, TableTweenersH, isani);
+			Transform_Tween(CurTableChipsItem.GetFirstChildRectDup(), TableTextPos, TableTiltH, TableScaleH, TableChipsTweenersH, isani);
 
 			// The vertical layout uses the horizontal position constant and scale, with zero
 			// rotation. These have to be changed together with the horizontal set.
