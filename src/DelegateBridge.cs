@@ -2,7 +2,7 @@ using UnityEngine;
 using XLua;
 
 public class DelegateBridge : DelegateBridgeBase {
-    public DelegateBridge(int reference, ScriptEnvironment environment) : base(reference, environment) {
+    public DelegateBridge(int reference, LuaEnv environment) : base(reference, environment) {
     }
     /// <summary>
     /// Shared table starts empty, not null, so Length is zero.

@@ -2,14 +2,14 @@
 // environment; no script engine runs here.
 namespace XLua
 {
-    public class ScriptEnvironment { }
+    public class LuaEnv { }
 
     public abstract class DelegateBridgeBase
     {
         protected readonly int luaReference;
-        protected readonly ScriptEnvironment luaEnv;
+        protected readonly LuaEnv luaEnv;
 
-        protected DelegateBridgeBase(int reference, ScriptEnvironment luaenv)
+        protected DelegateBridgeBase(int reference, LuaEnv luaenv)
         {
             luaReference = reference;
             luaEnv = luaenv;
