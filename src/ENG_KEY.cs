@@ -1,10 +1,10 @@
 /// <summary>Lobby events listened to by name; each is the ClientEventCode it is raised under.</summary>
 public enum ENG_KEY
 {
-    MAIL_NEW_INCOME = (int)ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD,
+    MAIL_NEW_INCOME = ClientEventCode.EVENT_CMD_QUERY_MAIL_ISREAD,
     #region lobby pages
-    MAILBOX = (int)ClientEventCode.EVENT_CMD_QUERY_MAILBOX,
-    QUERY_TRANS_MSG = (int)ClientEventCode.EVENT_CMD_QUERY_TRANS_MSG,
-    PLAYERCOUNT_AND_JACKPOT = (int)ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT,
+    MAILBOX = ClientEventCode.EVENT_CMD_QUERY_MAILBOX,
+    QUERY_TRANS_MSG = ClientEventCode.EVENT_CMD_QUERY_TRANS_MSG,
+    PLAYERCOUNT_AND_JACKPOT = ClientEventCode.EVENT_CMD_PLAYERCOUNT_AND_JACKPOT,
     #endregion
 }

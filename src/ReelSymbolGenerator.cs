@@ -117,17 +117,17 @@ public static class ReelSymbolGenerator
 			float num2 = nostrumGems_ReelProbabilityItem.mProbability0 * 100f;
 			float num3 = (nostrumGems_ReelProbabilityItem.mProbability0 + nostrumGems_ReelProbabilityItem.mProbability1) * 100f;
 			float num4 = (nostrumGems_ReelProbabilityItem.mProbability0 + nostrumGems_ReelProbabilityItem.mProbability1 + nostrumGems_ReelProbabilityItem.mProbability2) * 100f;
-			if (0 <= num && (float)num < num2)
+			if (0 <= num && num < num2)
 			{
 				result = nostrumGems_ReelProbabilityItem.mFakeSymbol0;
 				break;
 			}
-			if (num2 <= (float)num && (float)num < num3)
+			if (num2 <= num && num < num3)
 			{
 				result = nostrumGems_ReelProbabilityItem.mFakeSymbol1;
 				break;
 			}
-			if (num3 <= (float)num && (float)num < num4)
+			if (num3 <= num && num < num4)
 			{
 				result = nostrumGems_ReelProbabilityItem.mFakeSymbol2;
 				break;

@@ -504,7 +504,7 @@ public partial class UIGame30Root : MonoBehaviour
         potState.root = this;
         // This tween runs from originPot to Pot as floats, so very large amounts lose precision
         // during the tween. Completion rewrites the exact target.
-        mTablePotChange = DOTween.To(potState.SetDisplayedValue, (float)originPot, (float)potState.targetValue, speed).OnComplete(potState.RefreshPotText);
+        mTablePotChange = DOTween.To(potState.SetDisplayedValue, originPot, potState.targetValue, speed).OnComplete(potState.RefreshPotText);
     }
 
     //倍数按钮的注册与注销

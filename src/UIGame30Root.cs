@@ -12,10 +12,10 @@ public partial class UIGame30Root : MonoBehaviour
     public void ShowTip(string a)
     {
         GameObject gameObject = UIManager.OpenPage(UIManager.GetTipsPage(), false);
-        if ((UnityEngine.Object)gameObject != (UnityEngine.Object)null)
+        if (gameObject != null)
         {
             UITipsPage component = gameObject.GetComponent<UITipsPage>();
-            if ((UnityEngine.Object)component != (UnityEngine.Object)null)
+            if (component != null)
                 component.SetTips(a, 1f);
         }
     }
@@ -23,7 +23,7 @@ public partial class UIGame30Root : MonoBehaviour
     [System.Diagnostics.DebuggerHidden]
     private IEnumerator HoldCardRoutine(JokerPokerProto.SC_SUBS_HOLD_CARD a)
     {
-        return (IEnumerator)new UIGame30Root.BigPrizeCoroutine() { result = a, root = this };
+        return new UIGame30Root.BigPrizeCoroutine() { result = a, root = this };
     }
     [SerializeField]
     private Sprite[] dealOrDraw;
@@ -225,7 +225,7 @@ public partial class UIGame30Root : MonoBehaviour
     /// even when the server refused; everything after that runs only for the player named in
     /// levelPlayerId, so a spectator seeing someone else leave changes nothing.
     /// </summary>
-    private void HandleLeaveRoom(JokerPokerProto.SC_SUBS_LEAVE a) { Debug.Log((object)"收到返回房间的消息"); UIManager.OpenPage(UIManager.LeaveRoomPage, false); if (!a.result)
+    private void HandleLeaveRoom(JokerPokerProto.SC_SUBS_LEAVE a) { Debug.Log("收到返回房间的消息"); UIManager.OpenPage(UIManager.LeaveRoomPage, false); if (!a.result)
             return; if (LMMonoSingleton<LoginManager>.GetInstance().mAccountBaseInfo.id.CompareTo(a.levelPlayerId) == 0)
         {
             // A jetton at or below -999999999 means no balance came with the message, and the
@@ -251,7 +251,7 @@ public partial class UIGame30Root : MonoBehaviour
                     else
                         LMMonoSingleton<LobbyManager>.GetInstance().SetBackReason(a.reason);
                 }
-                Debug.LogError((object)("backReason444:" + LMMonoSingleton<LobbyManager>.GetInstance().GetBackReason() + ":"));
+                Debug.LogError("backReason444:" + LMMonoSingleton<LobbyManager>.GetInstance().GetBackReason() + ":");
             }
 
             LMMonoSingleton<SoundManager>.GetInstance().PlaySound(LMMonoSingleton<LocManager>.GetInstance().GetAudioClip(SevenPokerEvent.SevenPoker_GAME_OUT));
@@ -265,7 +265,7 @@ public partial class UIGame30Root : MonoBehaviour
 
     private void PlayEffectClip(AudioClip khj)
     {
-        Debug.Log((object)("当前音乐名称： " + ((UnityEngine.Object)khj).name));
+        Debug.Log("当前音乐名称： " + khj.name);
         // With the background-effect option on, the music stops so the effect clip is heard alone;
         // SyncBackgroundSound brings it back after the clip ends.
         if (IsPlayBGEffectSound)
@@ -282,13 +282,13 @@ public partial class UIGame30Root : MonoBehaviour
         this.mEffectAudioSource.mute = this.musicD;
         if (this.musicD)
         {
-            ((Component) ((Component) this.openBtnMusic).transform.Find("Image")).GetComponent<Image>().sprite = this.musicImg[1];
-            ((Component) ((Component) this.openBtnMusicS).transform.Find("Image")).GetComponent<Image>().sprite = this.musicImg[1];
+            openBtnMusic.transform.Find("Image").GetComponent<Image>().sprite = this.musicImg[1];
+            openBtnMusicS.transform.Find("Image").GetComponent<Image>().sprite = this.musicImg[1];
         }
         else
         {
-            ((Component) ((Component) this.openBtnMusic).transform.Find("Image")).GetComponent<Image>().sprite = this.musicImg[0];
-            ((Component) ((Component) this.openBtnMusicS).transform.Find("Image")).GetComponent<Image>().sprite = this.musicImg[0];
+            openBtnMusic.transform.Find("Image").GetComponent<Image>().sprite = this.musicImg[0];
+            openBtnMusicS.transform.Find("Image").GetComponent<Image>().sprite = this.musicImg[0];
         }
     }
 
@@ -299,7 +299,7 @@ public partial class UIGame30Root : MonoBehaviour
     /// </summary>
     private void SyncBackgroundSound()
     {
-        if ((UnityEngine.Object)this.mEffectAudioSource == (UnityEngine.Object)null)
+        if (mEffectAudioSource == null)
             return;
         if (this.IsPlayBGEffectSound)
         {
@@ -317,7 +317,7 @@ public partial class UIGame30Root : MonoBehaviour
 
     private void OnGambleClosed()
     {
-        Debug.Log((object)"接收Gamble关闭+++++++++++++");
+        Debug.Log("接收Gamble关闭+++++++++++++");
         UIManager.ClosePage(UIManager.GamblePage);
     }
     private void RefreshOddsText()
@@ -326,37 +326,37 @@ public partial class UIGame30Root : MonoBehaviour
         // over 0.5 s, in both the horizontal and the vertical layout.
         for (int index = 0; index < this.Ratio.Length; ++index)
         {
-            this.TweenPotChange(this.Ratio[index] * this.myOdds, ((Component) this.cardTypeOdds[index].transform.Find("num")).GetComponent<Text>(), false, true, (UIGame30Root.PotChangeListener) null, -1L, false, 0.5f);
-            this.TweenPotChange(this.Ratio[index] * this.myOdds, ((Component) this.cardTypeOddsS[index].transform.Find("num")).GetComponent<Text>(), false, true, (UIGame30Root.PotChangeListener) null, -1L, false, 0.5f);
+            this.TweenPotChange(this.Ratio[index] * this.myOdds, this.cardTypeOdds[index].transform.Find("num").GetComponent<Text>(), false, true, null, -1L, false, 0.5f);
+            this.TweenPotChange(this.Ratio[index] * this.myOdds, this.cardTypeOddsS[index].transform.Find("num").GetComponent<Text>(), false, true, null, -1L, false, 0.5f);
         }
     }
 
     private IEnumerator SettleRoutine(bool kgc)
     {
-        return (IEnumerator)new UIGame30Root.SettleEnumerator() { maskVisible = kgc, root = this };
+        return new UIGame30Root.SettleEnumerator() { maskVisible = kgc, root = this };
     }
 
     private void OnGambleSelectStart(JokerPokerProto.SC_SUBS_GAMBLE_SELECT_START a)
     {
-        Debug.Log((object)"接收Gamble开始+++++++++++++");
+        Debug.Log("接收Gamble开始+++++++++++++");
         // The gamble page takes over the board, so the gamble and save buttons are hidden in both
         // layouts, and the winning hand's payout cell is set to 0 because that win now sits in the
         // gamble.
         mGamble = UIManager.OpenPageFromRes(UIManager.GamblePage, GambleResources.GamblePrefab);
-        if ((UnityEngine.Object)mGamble != (UnityEngine.Object)null)
+        if (mGamble != null)
         {
             UIGame30Gamble component = mGamble.GetComponent<UIGame30Gamble>();
             component.InitGamble(a, myPlayer, state);
-            ((Component)btnGmable).gameObject.SetActive(false);
-            ((Component)btnGmableS).gameObject.SetActive(false);
-            ((Component)saveBtn).gameObject.SetActive(false);
-            ((Component)saveBtnS).gameObject.SetActive(false);
+            btnGmable.gameObject.SetActive(false);
+            btnGmableS.gameObject.SetActive(false);
+            saveBtn.gameObject.SetActive(false);
+            saveBtnS.gameObject.SetActive(false);
             // cardWinType is 1-based against cardTypeOdds, so it must be at least 1 by the time a
             // gamble can start; 0 would index -1.
             textMoney.text = MoneyFormatter.FormatCoinString(myMoney);
-            ((Component)cardTypeOdds[cardWinType - 1].transform.Find("num")).GetComponent<Text>().text = "0";
+            cardTypeOdds[cardWinType - 1].transform.Find("num").GetComponent<Text>().text = "0";
             textMoneyS.text = MoneyFormatter.FormatCoinString(myMoney);
-            ((Component)cardTypeOddsS[cardWinType - 1].transform.Find("num")).GetComponent<Text>().text = "0";
+            cardTypeOddsS[cardWinType - 1].transform.Find("num").GetComponent<Text>().text = "0";
             animMask.SetActive(false);
             animMaskS.SetActive(false);
         }
@@ -367,8 +367,8 @@ public partial class UIGame30Root : MonoBehaviour
         // Always five slots; fiveHold must hold at least five entries.
         for (int index = 0; index < 5; ++index)
         {
-            ((Component) ((Component) this.fiveHold[index]).transform.Find("ImageC")).gameObject.SetActive(a);
-            ((Behaviour) ((Component) this.fiveHold[index]).GetComponent<Image>()).enabled = a;
+            this.fiveHold[index].transform.Find("ImageC").gameObject.SetActive(a);
+            this.fiveHold[index].GetComponent<Image>().enabled = a;
         }
     }
 
@@ -389,21 +389,21 @@ public partial class UIGame30Root : MonoBehaviour
             // passes 565 is fixed at 565 instead. For example 6 options give 540, and 10 options
             // give 600 > 565, so the height is 565.
             int num = Math.Ceiling((double)this.betArry.Count) * 60.0 > 565.0 ? 565 : (int) Math.Ceiling((double) this.betArry.Count) * 90;
-            (this.oddsScrollS.transform as RectTransform).DOSizeDelta(new Vector2(200f, (float) num), 0.2f, false);
+            (this.oddsScrollS.transform as RectTransform).DOSizeDelta(new Vector2(200f, num), 0.2f, false);
             this.openOdd = true;
-            ((Component) this.changeOddsS).transform.Find("UIarrow").localRotation = Quaternion.Euler(0.0f, 0.0f, 180f);
+            changeOddsS.transform.Find("UIarrow").localRotation = Quaternion.Euler(0.0f, 0.0f, 180f);
         }
         else
         {
             (this.oddsScrollS.transform as RectTransform).DOSizeDelta(new Vector2(200f, 0.0f), 0.2f, false).OnComplete<Tweener>(new TweenCallback(this.HideOddsScroll));
             this.openOdd = false;
-            ((Component) this.changeOddsS).transform.Find("UIarrow").localRotation = Quaternion.Euler(0.0f, 0.0f, 0.0f);
+            changeOddsS.transform.Find("UIarrow").localRotation = Quaternion.Euler(0.0f, 0.0f, 0.0f);
         }
     }
 
     private IEnumerator DealRoutine(bool khs, int[] kht)
     {
-        return (IEnumerator)new UIGame30Root.DealEnumerator() { showCardBack = khs, root = this };
+        return new UIGame30Root.DealEnumerator() { showCardBack = khs, root = this };
     }
 
     /// <summary>
@@ -457,11 +457,11 @@ public partial class UIGame30Root : MonoBehaviour
         // member list counts as player.
         if (mBody.memberlist.Length >= 1 && mBody.memberlist[0].id != LMMonoSingleton<LoginManager>.GetInstance().mAccountBaseInfo.id)
         {
-            Debug.Log((object)"我是观众");
-            ((Component)cashier).gameObject.SetActive(false);
-            ((Component)((Component)textMoney).transform.parent).gameObject.SetActive(false);
-            ((Component)dealOrDrw).gameObject.SetActive(false);
-            ((Component)refreshCoin).gameObject.SetActive(false);
+            Debug.Log("我是观众");
+            cashier.gameObject.SetActive(false);
+            textMoney.transform.parent.gameObject.SetActive(false);
+            dealOrDrw.gameObject.SetActive(false);
+            refreshCoin.gameObject.SetActive(false);
             cashierS.gameObject.SetActive(false);
             textMoneyS.gameObject.SetActive(false);
             dealOrDrwS.gameObject.SetActive(false);
@@ -474,7 +474,7 @@ public partial class UIGame30Root : MonoBehaviour
             state = PlayerState.mePlayer;
             mGameState = GameState.GameEnd;
             viewMode.gameObject.SetActive(false);
-            Debug.Log((object)"我是玩家");
+            Debug.Log("我是玩家");
         }
         winCardType.SetActive(false);
         BigBouns.gameObject.SetActive(false);
@@ -495,11 +495,11 @@ public partial class UIGame30Root : MonoBehaviour
             myOdds = betArry[betArry.Count - 1];
         for (int index = 0; index < Ratio.Length; ++index)
         {
-            ((Component) cardTypeOdds[index].transform.Find("num")).GetComponent<Text>().text = string.Concat((object)(Ratio[index] * myOdds), (object)string.Empty);
-            ((Component) cardTypeOddsS[index].transform.Find("num")).GetComponent<Text>().text = string.Concat((object)(Ratio[index] * myOdds), (object)string.Empty);
+            cardTypeOdds[index].transform.Find("num").GetComponent<Text>().text = string.Concat(Ratio[index] * myOdds, string.Empty);
+            cardTypeOddsS[index].transform.Find("num").GetComponent<Text>().text = string.Concat(Ratio[index] * myOdds, string.Empty);
         }
-        ((Component) ((Component) changeOdds).transform.parent.Find("TextNum")).GetComponent<Text>().text = myOdds.ToString();
-        ((Component) ((Component) roomP).transform.parent).gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
+        changeOdds.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
+        roomP.transform.parent.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
         roomP.text = mInfo.gameUniqueId.ToString();
         changeOddsS.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
         roomPS.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
@@ -528,7 +528,7 @@ public partial class UIGame30Root : MonoBehaviour
         SetCardBackVisible(true);
         SetCardsEnabled(true);
         ResetFiveHoldCards();
-        ((Component) ((Component) dealOrDrw).transform.Find("Image")).GetComponent<Image>().sprite = dealOrDraw[0];
+        dealOrDrw.transform.Find("Image").GetComponent<Image>().sprite = dealOrDraw[0];
         StopAllCoroutines();
         // bIsReset also resets the shared UIGame30SitchFruits instance, which must exist at this
         // point.
@@ -539,7 +539,7 @@ public partial class UIGame30Root : MonoBehaviour
     }
     private void OnUpdateRoomData(int kff, object kfg)
     {
-        Debug.Log((object)"==========HandleUpdateRoomDataEvent=========");
+        Debug.Log("==========HandleUpdateRoomDataEvent=========");
         ApplyRoomData();
         RefreshLayout();
     }
@@ -560,7 +560,7 @@ public partial class UIGame30Root : MonoBehaviour
 
     private void OnSwitchHorizontal()
     {
-        Debug.Log((object)("切换到横版了 当前的本地大奖为: " + localStart + " 在线大奖为：" + onlineStart));
+        Debug.Log("切换到横版了 当前的本地大奖为: " + localStart + " 在线大奖为：" + onlineStart);
         // Re-shows the stored jackpot values because the horizontal counters were not updated
         // while the other layout was shown.
         SetJackpotStart(localStart, onlineStart);
@@ -591,11 +591,11 @@ public partial class UIGame30Root : MonoBehaviour
         curRoomType = mInfo.roomType;
         if (mBody.memberlist.Length >= 1 && mBody.memberlist[0].id != LMMonoSingleton<LoginManager>.GetInstance().mAccountBaseInfo.id)
         {
-            Debug.Log((object)"我是观众");
-            ((Component)cashier).gameObject.SetActive(false);
-            ((Component)((Component)textMoney).transform.parent).gameObject.SetActive(false);
-            ((Component)dealOrDrw).gameObject.SetActive(false);
-            ((Component)refreshCoin).gameObject.SetActive(false);
+            Debug.Log("我是观众");
+            cashier.gameObject.SetActive(false);
+            textMoney.transform.parent.gameObject.SetActive(false);
+            dealOrDrw.gameObject.SetActive(false);
+            refreshCoin.gameObject.SetActive(false);
             cashierS.gameObject.SetActive(false);
             textMoneyS.gameObject.SetActive(false);
             dealOrDrwS.gameObject.SetActive(false);
@@ -608,7 +608,7 @@ public partial class UIGame30Root : MonoBehaviour
             state = PlayerState.mePlayer;
             mGameState = GameState.GameEnd;
             viewMode.gameObject.SetActive(false);
-            Debug.Log((object)"我是玩家");
+            Debug.Log("我是玩家");
         }
         winCardType.SetActive(false);
         BigBouns.gameObject.SetActive(false);
@@ -626,11 +626,11 @@ public partial class UIGame30Root : MonoBehaviour
             myOdds = betArry[betArry.Count - 1];
         for (int index = 0; index < Ratio.Length; ++index)
         {
-            ((Component) cardTypeOdds[index].transform.Find("num")).GetComponent<Text>().text = string.Concat((object)(Ratio[index] * myOdds), (object)string.Empty);
-            ((Component) cardTypeOddsS[index].transform.Find("num")).GetComponent<Text>().text = string.Concat((object)(Ratio[index] * myOdds), (object)string.Empty);
+            cardTypeOdds[index].transform.Find("num").GetComponent<Text>().text = string.Concat(Ratio[index] * myOdds, string.Empty);
+            cardTypeOddsS[index].transform.Find("num").GetComponent<Text>().text = string.Concat(Ratio[index] * myOdds, string.Empty);
         }
-        ((Component) ((Component) changeOdds).transform.parent.Find("TextNum")).GetComponent<Text>().text = myOdds.ToString();
-        ((Component) ((Component) roomP).transform.parent).gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
+        changeOdds.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
+        roomP.transform.parent.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
         roomP.text = mInfo.gameUniqueId.ToString();
         changeOddsS.transform.parent.Find("TextNum").GetComponent<Text>().text = myOdds.ToString();
         roomPS.gameObject.SetActive(mInfo.gameUniqueId == 0 ? false : true);
@@ -656,7 +656,7 @@ public partial class UIGame30Root : MonoBehaviour
         SetCardBackVisible(true);
         SetCardsEnabled(true);
         ResetFiveHoldCards();
-        ((Component) ((Component) dealOrDrw).transform.Find("Image")).GetComponent<Image>().sprite = dealOrDraw[0];
+        dealOrDrw.transform.Find("Image").GetComponent<Image>().sprite = dealOrDraw[0];
         StopAllCoroutines();
         if (mInfo.bIsReset)
             UIGame30SitchFruits.GetInstance().ResetState();
@@ -677,16 +677,16 @@ public partial class UIGame30Root : MonoBehaviour
             {
                 if (a[index1] == b[index2])
                 {
-                    ((Component) ((Component) this.fiveHoldS[index1]).transform).GetComponent<RectTransform>().anchoredPosition = new Vector2(((Component) ((Component) this.fiveHoldS[index1]).transform).GetComponent<RectTransform>().anchoredPosition.x, -10f);
-                    ((Behaviour) ((Component) this.fiveHoldS[index1]).GetComponent<Image>()).enabled = true;
+                    fiveHoldS[index1].transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(fiveHoldS[index1].transform.GetComponent<RectTransform>().anchoredPosition.x, -10f);
+                    this.fiveHoldS[index1].GetComponent<Image>().enabled = true;
                     break;
                 }
                 // The greying runs only after the last card of b has been checked with no match;
                 // the a.Length < 6 test limits it to hands of up to five cards.
                 if (index2 == b.Length - 1 && a.Length < 6)
                 {
-                    ((Component) ((Component) this.fiveHoldS[index1]).transform).GetComponent<RectTransform>().anchoredPosition = new Vector2(((Component) ((Component) this.fiveHoldS[index1]).transform).GetComponent<RectTransform>().anchoredPosition.x, -26f);
-                    ((Graphic) ((Component) ((Component) this.fiveHoldS[index1]).transform.Find("poker")).GetComponent<Image>()).color = new Color(0.57f, 0.57f, 0.57f, 1f);
+                    fiveHoldS[index1].transform.GetComponent<RectTransform>().anchoredPosition = new Vector2(fiveHoldS[index1].transform.GetComponent<RectTransform>().anchoredPosition.x, -26f);
+                    this.fiveHoldS[index1].transform.Find("poker").GetComponent<Image>().color = new Color(0.57f, 0.57f, 0.57f, 1f);
                 }
             }
         }
@@ -704,7 +704,7 @@ public partial class UIGame30Root : MonoBehaviour
 
     private void RegisterGlobalEvents()
     {
-        if ((UnityEngine.Object)LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate() == (UnityEngine.Object)null)
+        if (LMMonoSingleton<GlobalEventNotify>.GetInstanceWithoutCreate() == null)
             return;
         // Event ids 6, 9 and 14 route room updates, game messages and reconnects. Nothing is
         // hooked up when the notifier does not exist yet.
@@ -724,7 +724,7 @@ public partial class UIGame30Root : MonoBehaviour
         // current, and it is not rebuilt. Sequence 0 always rebuilds.
         if (mBody.isReconnect && mInfo.logicSeq != 0 && mInfo.logicSeq == this.mLogicSeq)
             return;
-        Debug.Log((object)"断线重连");
+        Debug.Log("断线重连");
         LMMonoSingleton<SoundManager>.GetInstance().StopAllpokerSound();
         ApplyRoomData();
         RefreshLayout();
@@ -733,7 +733,7 @@ public partial class UIGame30Root : MonoBehaviour
     private void SetFiveHoldButtonsVisible(bool a)
     {
         for (int index = 0; index < 5; ++index)
-            ((Component) ((Component) this.fiveHold[index]).transform.Find("Button")).gameObject.SetActive(a);
+            this.fiveHold[index].transform.Find("Button").gameObject.SetActive(a);
     }
 
     internal void PlayWinClipByType(int a)
@@ -741,7 +741,7 @@ public partial class UIGame30Root : MonoBehaviour
         // Only hand types 8 to 12 have a win clip; 0 and every other value stay silent.
         if (a == 0)
             return;
-        Debug.Log((object)("当前游戏类型为：" + a));
+        Debug.Log("当前游戏类型为：" + a);
         switch (a)
         {
             case 8:

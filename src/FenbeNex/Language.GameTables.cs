@@ -24,7 +24,7 @@ namespace FenbeNex
         /// existing bytes are read, so stored keys would decode to different numbers.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -187,7 +187,7 @@ namespace FenbeNex
         /// decode differently.
         /// </summary>
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -306,7 +306,7 @@ namespace FenbeNex
     {
         private int _mID;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -426,7 +426,7 @@ namespace FenbeNex
         /// </summary>
         private int _mID;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -585,7 +585,7 @@ namespace FenbeNex
     {
         private int _mID;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -742,7 +742,7 @@ namespace FenbeNex
         /// </summary>
         private int _mID;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}
@@ -897,7 +897,7 @@ namespace FenbeNex
         /// </summary>
         private int _mID;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mID
         {
         get { return _mID;}

@@ -559,8 +559,8 @@ namespace Game12
         {
             for (int i = 0; i < m_TableButtonH.Length; i++)
             {
-                (m_TableButtonH[i].GetComponentsInChildren<Image>()[1].rectTransform as Transform).localScale = new Vector2(1, (boo ? 0.8f : 1));
-                (m_TableButtonV[i].GetComponentsInChildren<Image>()[1].rectTransform as Transform).localScale = new Vector2(0.8f, (boo ? 0.8f : 1));
+                m_TableButtonH[i].GetComponentsInChildren<Image>()[1].rectTransform.localScale = new Vector2(1, (boo ? 0.8f : 1));
+                m_TableButtonV[i].GetComponentsInChildren<Image>()[1].rectTransform.localScale = new Vector2(0.8f, (boo ? 0.8f : 1));
             }
         }
 

@@ -13,34 +13,34 @@ namespace Game17New
 		/// </summary>
 		private IEnumerator ShowFreeRoots()
 		{
-			if ((Object)m_FreeLianhuaRoot != (Object)null)
+			if (m_FreeLianhuaRoot != null)
 			{
 				m_FreeLianhuaRoot.SetActive(true);
 			}
-			if ((Object)m_FreeLianhuaRootV != (Object)null)
+			if (m_FreeLianhuaRootV != null)
 			{
 				m_FreeLianhuaRootV.SetActive(true);
 			}
-			if ((Object)m_FreeMuliteRoot != (Object)null)
+			if (m_FreeMuliteRoot != null)
 			{
 				m_FreeMuliteRoot.SetActive(false);
 			}
-			if ((Object)m_FreeMuliteRootV != (Object)null)
+			if (m_FreeMuliteRootV != null)
 			{
 				m_FreeMuliteRootV.SetActive(false);
 			}
-			if ((Object)m_FrameAniScp != (Object)null)
+			if (m_FrameAniScp != null)
 			{
 				m_FrameAniScp.jou(false);
 			}
-			if ((Object)m_FrameAniScpV != (Object)null)
+			if (m_FrameAniScpV != null)
 			{
 				m_FrameAniScpV.jou(false);
 			}
 			// Unlike the other steps this is not null-checked, so an unassigned horizontal mulite
 			// root throws here and the coroutine stops before the delay.
 			m_FreeMuliteRoot.SetActive(false);
-			if ((Object)m_FreeMuliteRootV != (Object)null)
+			if (m_FreeMuliteRootV != null)
 			{
 				m_FreeMuliteRootV.SetActive(false);
 			}
@@ -48,7 +48,7 @@ namespace Game17New
 			// wait.
 			yield return new WaitForSeconds(oo.cax);
 			m_FreeMuliteRoot.SetActive(true);
-			if ((Object)m_FreeMuliteRootV != (Object)null)
+			if (m_FreeMuliteRootV != null)
 			{
 				m_FreeMuliteRootV.SetActive(true);
 			}
@@ -61,11 +61,11 @@ namespace Game17New
 		private IEnumerator HideFrameAnim()
 		{
 			yield return new WaitForSeconds(0.5f);
-			if ((Object)m_FrameAniScp != (Object)null)
+			if (m_FrameAniScp != null)
 			{
 				m_FrameAniScp.joq();
 			}
-			if ((Object)m_FrameAniScpV != (Object)null)
+			if (m_FrameAniScpV != null)
 			{
 				m_FrameAniScpV.joq();
 			}

@@ -49,11 +49,11 @@ namespace Game17New
 
 		private void SetupPage()
 		{
-			if ((Object)m_RuleCloseButton != (Object)null)
+			if (m_RuleCloseButton != null)
 			{
 				m_RuleCloseButton.onClick.AddListener(OnRuleCloseClicked);
 			}
-			if ((Object)m_RuleCloseButtonV != (Object)null)
+			if (m_RuleCloseButtonV != null)
 			{
 				m_RuleCloseButtonV.onClick.AddListener(OnRuleCloseClicked);
 			}
@@ -61,11 +61,11 @@ namespace Game17New
 			// so later checks skip them and a second pass does nothing.
 			if (!UIGame17NewRoot.jta().jsv())
 			{
-				if ((Object)m_GamblePage != (Object)null)
+				if (m_GamblePage != null)
 				{
 					Object.DestroyImmediate(m_GamblePage);
 				}
-				if ((Object)m_GamblePageV != (Object)null)
+				if (m_GamblePageV != null)
 				{
 					Object.DestroyImmediate(m_GamblePageV);
 				}
@@ -74,17 +74,17 @@ namespace Game17New
 			}
 			// Each dragon page runs MyStart before mbq(0), so every enable starts at 0 whatever
 			// was showing before.
-			if ((Object)m_ViewForDragon != (Object)null)
+			if (m_ViewForDragon != null)
 			{
 				m_ViewForDragon.MyStart();
 				m_ViewForDragon.mbq(0);
 			}
-			if ((Object)m_ViewForDragonV != (Object)null)
+			if (m_ViewForDragonV != null)
 			{
 				m_ViewForDragonV.MyStart();
 				m_ViewForDragonV.mbq(0);
 			}
-			if ((Object)m_whirlScp != (Object)null)
+			if (m_whirlScp != null)
 			{
 				m_whirlScp.njq(OnWhirlDirectionChanged);
 			}
@@ -96,38 +96,38 @@ namespace Game17New
 		/// </summary>
 		private void OnEnable()
 		{
-			if ((Object)m_RuleCloseButton != (Object)null)
+			if (m_RuleCloseButton != null)
 			{
 				m_RuleCloseButton.onClick.AddListener(OnRuleCloseClicked);
 			}
-			if ((Object)m_RuleCloseButtonV != (Object)null)
+			if (m_RuleCloseButtonV != null)
 			{
 				m_RuleCloseButtonV.onClick.AddListener(OnRuleCloseClicked);
 			}
 			if (!UIGame17NewRoot.jta().jsv())
 			{
-				if ((Object)m_GamblePage != (Object)null)
+				if (m_GamblePage != null)
 				{
 					Object.DestroyImmediate(m_GamblePage);
 				}
-				if ((Object)m_GamblePageV != (Object)null)
+				if (m_GamblePageV != null)
 				{
 					Object.DestroyImmediate(m_GamblePageV);
 				}
 				m_GamblePage = null;
 				m_GamblePageV = null;
 			}
-			if ((Object)m_ViewForDragon != (Object)null)
+			if (m_ViewForDragon != null)
 			{
 				m_ViewForDragon.MyStart();
 				m_ViewForDragon.mbq(0);
 			}
-			if ((Object)m_ViewForDragonV != (Object)null)
+			if (m_ViewForDragonV != null)
 			{
 				m_ViewForDragonV.MyStart();
 				m_ViewForDragonV.mbq(0);
 			}
-			if ((Object)m_whirlScp != (Object)null)
+			if (m_whirlScp != null)
 			{
 				m_whirlScp.njq(OnWhirlDirectionChanged);
 			}
@@ -138,11 +138,11 @@ namespace Game17New
 		/// </summary>
 		private void OnDisable()
 		{
-			if ((Object)m_RuleCloseButton != (Object)null)
+			if (m_RuleCloseButton != null)
 			{
 				m_RuleCloseButton.onClick.RemoveAllListeners();
 			}
-			if ((Object)m_RuleCloseButtonV != (Object)null)
+			if (m_RuleCloseButtonV != null)
 			{
 				m_RuleCloseButtonV.onClick.RemoveAllListeners();
 			}
@@ -181,7 +181,7 @@ namespace Game17New
 
 		private void ClearCloseListener()
 		{
-			if ((Object)m_RuleCloseButton != (Object)null)
+			if (m_RuleCloseButton != null)
 			{
 				m_RuleCloseButton.onClick.RemoveAllListeners();
 			}

@@ -19,7 +19,7 @@ namespace Game17New
 				{
 					// Reads the child sprite lazily only while the cache is null. A missing child
 					// or Image is logged and null is returned instead of throwing.
-					if ((Object)childSprite == (Object)null)
+					if (childSprite == null)
 					{
 						childSprite = base.transform.GetChild(0).GetComponent<Image>().sprite;
 					}
@@ -35,11 +35,11 @@ namespace Game17New
 				// Unlike the getter, the setter has no try, so an item without a child throws
 				// here.
 				Image component = base.transform.GetChild(0).GetComponent<Image>();
-				if ((Object)component != (Object)null)
+				if (component != null)
 				{
 					// A real sprite is shown white at native size with scale reset to one. Null
 					// hides the image with a fully transparent colour and clears its sprite.
-					if ((Object)value != (Object)null)
+					if (value != null)
 					{
 						component.sprite = value;
 						component.color = Color.white;
@@ -61,7 +61,7 @@ namespace Game17New
 		internal void ApplyBackgroundSprite(Sprite newSprite)
 		{
 			Image component = GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.sprite = newSprite;
 			}
@@ -71,7 +71,7 @@ namespace Game17New
 		internal void AssignBackgroundSprite(Sprite newSprite)
 		{
 			Image component = GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.sprite = newSprite;
 			}
@@ -85,7 +85,7 @@ namespace Game17New
 		internal void HideChildImage()
 		{
 			Image component = base.transform.GetChild(0).GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.color = new Color(0f, 0f, 0f, 0f);
 			}
@@ -97,7 +97,7 @@ namespace Game17New
 			{
 				// Reads the background sprite only while the cache is null; once cached, later
 				// changes made straight to the Image are not seen.
-				if ((Object)backgroundSprite == (Object)null)
+				if (backgroundSprite == null)
 				{
 					backgroundSprite = GetComponent<Image>().sprite;
 				}
@@ -112,7 +112,7 @@ namespace Game17New
 		internal void ShowChildImage()
 		{
 			Image component = base.transform.GetChild(0).GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.color = Color.white;
 			}
@@ -123,7 +123,7 @@ namespace Game17New
 		internal void ResetChildImage()
 		{
 			Image component = base.transform.GetChild(0).GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.color = Color.white;
 			}
@@ -134,7 +134,7 @@ namespace Game17New
 		{
 			try
 			{
-				if ((Object)backgroundSprite == (Object)null)
+				if (backgroundSprite == null)
 				{
 					backgroundSprite = GetComponent<Image>().sprite;
 				}
@@ -152,9 +152,9 @@ namespace Game17New
 		internal void ApplyChildSprite(Sprite newSprite)
 		{
 			Image component = base.transform.GetChild(0).GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
-				if ((Object)newSprite != (Object)null)
+				if (newSprite != null)
 				{
 					component.sprite = newSprite;
 					component.color = Color.white;
@@ -173,7 +173,7 @@ namespace Game17New
 		internal void MakeChildTransparent()
 		{
 			Image component = base.transform.GetChild(0).GetComponent<Image>();
-			if ((Object)component != (Object)null)
+			if (component != null)
 			{
 				component.color = new Color(0f, 0f, 0f, 0f);
 			}
@@ -183,7 +183,7 @@ namespace Game17New
 		{
 			try
 			{
-				if ((Object)childSprite == (Object)null)
+				if (childSprite == null)
 				{
 					childSprite = base.transform.GetChild(0).GetComponent<Image>().sprite;
 				}

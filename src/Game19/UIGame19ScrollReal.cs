@@ -80,7 +80,7 @@ namespace Game19
                         // Progress through the strip (top data index over strip length) is looked
                         // up on the curve. That value sets the status, the frames advanced and the
                         // delay before the next step.
-                        _curCurveValue = m_ScrollTimeClipAC.Evaluate((float)_curDataIndex[q][0] / (float)_fakeDataScroll[q].Length);
+                        _curCurveValue = m_ScrollTimeClipAC.Evaluate(_curDataIndex[q][0] / (float)_fakeDataScroll[q].Length);
                         // _AC_DEFAULT_VALUE_ is never assigned, so it stays 0. The bands are (0,
                         // 0.085] accelerate, (0.085, 0.85] full speed and (0.85, 1) slowdown. A
                         // value of 1 or more, or 0 or less, leaves the status unchanged.

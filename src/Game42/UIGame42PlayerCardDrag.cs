@@ -88,7 +88,7 @@ namespace Game42
             }
             // The copy goes under the canvas as its last child so it draws above the other UI. Its
             // own drag component is removed so the copy cannot start drags of its own.
-            m_DraggingIcon = (GameObject)Instantiate(gameObject);
+            m_DraggingIcon = Instantiate(gameObject);
 
             Destroy(m_DraggingIcon.GetComponent<UIGame42PlayerCardDrag>());
             m_DraggingIcon.transform.SetParent(canvas.transform, false);
@@ -148,7 +148,7 @@ namespace Game42
             {
                 return;
             }
-            m_DraggingIcon = (GameObject)Instantiate(gameObject);
+            m_DraggingIcon = Instantiate(gameObject);
 
             Destroy(m_DraggingIcon.GetComponent<UIGame42PlayerCardDrag>());
             m_DraggingIcon.transform.SetParent(canvas.transform, false);

@@ -48,11 +48,11 @@ namespace Game5
 		/// </summary>
 		public void StartCountdown(int remainingMs, int totalMs)
 		{
-			this.mStartChangeTime = Time.realtimeSinceStartup - (float)(totalMs - remainingMs) / 1000f;
-			this.mTotalTime = (float)totalMs / 1000f;
+			this.mStartChangeTime = Time.realtimeSinceStartup - (totalMs - remainingMs) / 1000f;
+			this.mTotalTime = totalMs / 1000f;
 			base.gameObject.SetActive(true);
 			this.mCutTimeImage2.gameObject.SetActive(true);
-			this.mCutTimeImage2.fillAmount = 1f - (float)remainingMs / (float)totalMs * 1f;
+			this.mCutTimeImage2.fillAmount = 1f - remainingMs / (float)totalMs * 1f;
 			this.ApplyFillColor();
 			this.mIsStartFillAmount = true;
 			this.mIsPlayrLastThreeSound = false;
@@ -100,11 +100,11 @@ namespace Game5
 
 		public void StartCountdownAt(int remainingMs, int totalMs)
 		{
-			this.mStartChangeTime = Time.realtimeSinceStartup - (float)(totalMs - remainingMs) / 1000f;
-			this.mTotalTime = (float)totalMs / 1000f;
+			this.mStartChangeTime = Time.realtimeSinceStartup - (totalMs - remainingMs) / 1000f;
+			this.mTotalTime = totalMs / 1000f;
 			base.gameObject.SetActive(true);
 			this.mCutTimeImage2.gameObject.SetActive(true);
-			this.mCutTimeImage2.fillAmount = 1f - (float)remainingMs / (float)totalMs * 1f;
+			this.mCutTimeImage2.fillAmount = 1f - remainingMs / (float)totalMs * 1f;
 			this.ApplyFillColor();
 			this.mIsStartFillAmount = true;
 			this.mIsPlayrLastThreeSound = false;

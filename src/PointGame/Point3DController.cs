@@ -246,7 +246,7 @@ namespace PointGame
             // then starts after them.
             if (preDealtCount > 0)
             {
-                int perSeat = Mathf.CeilToInt((float)preDealtCount / (float)chairIds.Length);
+                int perSeat = Mathf.CeilToInt(preDealtCount / (float)chairIds.Length);
                 for (int j = 0; j < seatCount; j++)
                 {
                     _playerCardByChairId[chairIds[j]].pmd(animate, startIndex, perSeat, false, 0f, 0f, false, false);
@@ -258,10 +258,10 @@ namespace PointGame
             // round, so with 4 seats the delays are 0, 0.25, 0.5 and 0.75, and totalDelay is 1.0.
             if (count > 0)
             {
-                float totalDelay = _CARD_INTERVALS_ * (float)chairIds.Length;
+                float totalDelay = _CARD_INTERVALS_ * chairIds.Length;
                 for (int k = 0; k < chairIds.Length; k++)
                 {
-                    delay = _CARD_INTERVALS_ * (float)k;
+                    delay = _CARD_INTERVALS_ * k;
                     // The reveal flag is set only for item 0, which holds the local hand, and only
                     // when that hand's cards are known.
                     _playerCardByChairId[chairIds[k]].pmd(animate, startIndex, count, true, delay, totalDelay, _playerCardByChairId[chairIds[k]] == m_CardItems[0] && myCards != null && myCards.Length > 0, containsSelf);
@@ -1193,7 +1193,7 @@ namespace PointGame
             float delay = 0f;
             if (preDealtCount > 0)
             {
-                int perSeat = Mathf.CeilToInt((float)preDealtCount / (float)chairIds.Length);
+                int perSeat = Mathf.CeilToInt(preDealtCount / (float)chairIds.Length);
                 for (int j = 0; j < seatCount; j++)
                 {
                     _playerCardByChairId[chairIds[j]].pmd(animate, startIndex, perSeat, false, 0f, 0f, false, false);
@@ -1203,10 +1203,10 @@ namespace PointGame
             }
             if (count > 0)
             {
-                float totalDelay = _CARD_INTERVALS_ * (float)chairIds.Length;
+                float totalDelay = _CARD_INTERVALS_ * chairIds.Length;
                 for (int k = 0; k < chairIds.Length; k++)
                 {
-                    delay = _CARD_INTERVALS_ * (float)k;
+                    delay = _CARD_INTERVALS_ * k;
                     _playerCardByChairId[chairIds[k]].pmd(animate, startIndex, count, true, delay, totalDelay, _playerCardByChairId[chairIds[k]] == m_CardItems[0] && myCards != null && myCards.Length > 0, containsSelf);
                 }
             }

@@ -110,7 +110,7 @@ namespace PointGame
 			mCutTimeImage2.gameObject.SetActive (true);
 			// This starting fill is replaced on the next Update by the elapsed-time ratio, so the
 			// two formulas must agree on what passedtimer means.
-			mCutTimeImage2.fillAmount = 1 - (float)passedtimer / (float)totaltimer * 1f;//计算初始值
+			mCutTimeImage2.fillAmount = 1 - passedtimer / (float)totaltimer * 1f;//计算初始值
 			UpdateTimerColor ();
 			mIsStartFillAmount = true;
 			mIsPlayrLastThreeSound = false;
