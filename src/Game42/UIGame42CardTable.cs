@@ -110,41 +110,34 @@ namespace Game42
 		private void MoveContent(bool animate)
 		{
 			this._curContentX = this.GetContentOffset();
-			bool flag = animate;
-			if (flag)
+			if (animate)
 			{
 				// Kills any running scroll first so that two tweens never fight over the same
 				// anchored position.
-				bool flag2 = this._contentMoveH != null;
-				if (flag2)
+				if (this._contentMoveH != null)
 				{
 					this._contentMoveH.Kill(false);
 				}
-				bool flag3 = this.m_ContentH != null;
-				if (flag3)
+				if (this.m_ContentH != null)
 				{
 					this._contentMoveH = this.m_ContentH.DOAnchorPosY(this._curContentX, 1f, false).SetEase(Ease.InOutCubic);
 				}
-				bool flag4 = this._contentMoveV != null;
-				if (flag4)
+				if (this._contentMoveV != null)
 				{
 					this._contentMoveV.Kill(false);
 				}
-				bool flag5 = this.m_ContentV != null;
-				if (flag5)
+				if (this.m_ContentV != null)
 				{
 					this._contentMoveV = this.m_ContentV.DOAnchorPosX(this._curContentX, 1f, false).SetEase(Ease.InOutCubic);
 				}
 			}
 			else
 			{
-				bool flag6 = this.m_ContentH != null;
-				if (flag6)
+				if (this.m_ContentH != null)
 				{
 					this.m_ContentH.anchoredPosition = new Vector2(0f, this._curContentX);
 				}
-				bool flag7 = this.m_ContentV != null;
-				if (flag7)
+				if (this.m_ContentV != null)
 				{
 					this.m_ContentV.anchoredPosition = new Vector2(this._curContentX, 0f);
 				}
@@ -161,8 +154,7 @@ namespace Game42
 			if (!flag)
 			{
 				this._isMePlaying = isMePlaying;
-				bool flag2 = this.m_DeckTrackerH != null;
-				if (flag2)
+				if (this.m_DeckTrackerH != null)
 				{
 					bool isMePlaying1 = this._isMePlaying;
 					if (isMePlaying1)
@@ -174,8 +166,7 @@ namespace Game42
 						this.m_DeckTrackerH.HideRootAnimated();
 					}
 				}
-				bool flag3 = this.m_DeckTrackerV != null;
-				if (flag3)
+				if (this.m_DeckTrackerV != null)
 				{
 					bool isMePlaying2 = this._isMePlaying;
 					if (isMePlaying2)
@@ -215,53 +206,43 @@ namespace Game42
 
 		private void Start()
 		{
-			bool flag = this.m_CardVertical != null;
-			if (flag)
+			if (this.m_CardVertical != null)
 			{
 				this.m_CardVertical.gameObject.SetActive(false);
 			}
-			bool flag2 = this.m_CardHorizontal != null;
-			if (flag2)
+			if (this.m_CardHorizontal != null)
 			{
 				this.m_CardHorizontal.gameObject.SetActive(false);
 			}
-			bool flag3 = this.m_CardFlyH != null;
-			if (flag3)
+			if (this.m_CardFlyH != null)
 			{
 				this.m_CardFlyH.Init();
 			}
-			bool flag4 = this.m_CardFlyV != null;
-			if (flag4)
+			if (this.m_CardFlyV != null)
 			{
 				this.m_CardFlyV.Init();
 			}
-			bool flag5 = this.m_TableFlyHorizntalH != null;
-			if (flag5)
+			if (this.m_TableFlyHorizntalH != null)
 			{
 				this.m_TableFlyHorizntalH.Init();
 			}
-			bool flag6 = this.m_TableFlyVerticalH != null;
-			if (flag6)
+			if (this.m_TableFlyVerticalH != null)
 			{
 				this.m_TableFlyVerticalH.Init();
 			}
-			bool flag7 = this.m_TableFlyHorizntalV != null;
-			if (flag7)
+			if (this.m_TableFlyHorizntalV != null)
 			{
 				this.m_TableFlyHorizntalV.Init();
 			}
-			bool flag8 = this.m_TableFlyVerticalV != null;
-			if (flag8)
+			if (this.m_TableFlyVerticalV != null)
 			{
 				this.m_TableFlyVerticalV.Init();
 			}
-			bool flag9 = this.m_DeckTrackerH != null;
-			if (flag9)
+			if (this.m_DeckTrackerH != null)
 			{
 				this.m_DeckTrackerH.Init();
 			}
-			bool flag10 = this.m_DeckTrackerV != null;
-			if (flag10)
+			if (this.m_DeckTrackerV != null)
 			{
 				this.m_DeckTrackerV.Init();
 			}
@@ -276,21 +257,18 @@ namespace Game42
 				{
 					UIGame42CardTable.Item highlightItem = (target == UIGame42CardTable.TryPutTarget.Left) ? this._tryPutLeftItem : this._tryPutRightItem;
 					UIGame42CardTable.Item otherItem = (target == UIGame42CardTable.TryPutTarget.Left) ? this._tryPutRightItem : this._tryPutLeftItem;
-					bool flag2 = highlightItem != null;
-					if (flag2)
+					if (highlightItem != null)
 					{
 						highlightItem.HighlightCards();
 					}
-					bool flag3 = otherItem != null;
-					if (flag3)
+					if (otherItem != null)
 					{
 						otherItem.ActivateTryPut();
 					}
 				}
 				else
 				{
-					bool flag4 = this._tryPutMidItem != null;
-					if (flag4)
+					if (this._tryPutMidItem != null)
 					{
 						this._tryPutMidItem.HighlightCards();
 					}
@@ -298,18 +276,15 @@ namespace Game42
 			}
 			else
 			{
-				bool flag5 = this._tryPutMidItem != null;
-				if (flag5)
+				if (this._tryPutMidItem != null)
 				{
 					this._tryPutMidItem.ActivateTryPut();
 				}
-				bool flag6 = this._tryPutLeftItem != null;
-				if (flag6)
+				if (this._tryPutLeftItem != null)
 				{
 					this._tryPutLeftItem.ActivateTryPut();
 				}
-				bool flag7 = this._tryPutRightItem != null;
-				if (flag7)
+				if (this._tryPutRightItem != null)
 				{
 					this._tryPutRightItem.ActivateTryPut();
 				}
@@ -319,8 +294,7 @@ namespace Game42
 		internal int[] CollectOccupiedIds()
 		{
 			List<int> cardIndexs = new List<int>();
-			bool flag = this._midItem != null;
-			if (flag)
+			if (this._midItem != null)
 			{
 				cardIndexs.Add(this._midItem.Score);
 			}
@@ -345,8 +319,7 @@ namespace Game42
 			// read.
 			yield return null;
 			UIGame42Card flyCard = (whirlAnimation == UIWhirlScp.ForwardType.Horizontal) ? this.m_CardFlyH : this.m_CardFlyV;
-			bool flag = flyCard == null;
-			if (flag)
+			if (flyCard == null)
 			{
 				yield break;
 			}
@@ -376,13 +349,11 @@ namespace Game42
 			}
 			// The preview on the side that was not chosen is hidden at once. A mid placement has
 			// no partner.
-			bool flag2 = partnerItem != null;
-			if (flag2)
+			if (partnerItem != null)
 			{
 				partnerItem.HideItem();
 			}
-			bool flag3 = sourceItem == null;
-			if (flag3)
+			if (sourceItem == null)
 			{
 				yield break;
 			}
@@ -490,8 +461,7 @@ namespace Game42
 			float flyDuration = 0f;
 			// contentCards[0] comes from the horizontal layout and [1] from the vertical one. Each
 			// is re-parented for a moment so that its position is read in the flying card's space.
-			bool flag = contentCards[0] != null && this.m_ContentH != null && this.m_CardFlyH != null;
-			if (flag)
+			if (contentCards[0] != null && this.m_ContentH != null && this.m_CardFlyH != null)
 			{
 				Transform parentH = contentCards[0].transform.parent;
 				contentCards[0].transform.SetParent(this.m_CardFlyH.transform.parent);
@@ -511,8 +481,7 @@ namespace Game42
 				this._flycardRotH = this.m_CardFlyH.gmf(flyRotation, flyDuration * 0.8f);
 				this._flycardScaleH = this.m_CardFlyH.gmi(Vector3.one * 1.3f, flyDuration * 0.8f);
 			}
-			bool flag2 = contentCards[1] != null && this.m_ContentV != null && this.m_CardFlyV != null;
-			if (flag2)
+			if (contentCards[1] != null && this.m_ContentV != null && this.m_CardFlyV != null)
 			{
 				Transform parentV = contentCards[1].transform.parent;
 				contentCards[1].transform.SetParent(this.m_CardFlyV.transform.parent);
@@ -530,18 +499,15 @@ namespace Game42
 				this._flycardRotV = this.m_CardFlyV.gmf(flyRotation, flyDuration * 0.8f);
 				this._flycardScaleV = this.m_CardFlyV.gmi(Vector3.one * 1.3f, flyDuration * 0.8f);
 			}
-			bool flag3 = flyDuration > 0f;
-			if (flag3)
+			if (flyDuration > 0f)
 			{
 				LMMonoSingleton<SoundManager>.GetInstance().cbo(LMMonoSingleton<Game42LocManager>.GetInstance().hec(CardGameEvent.POKER_PLAY));
 				yield return new WaitForSeconds(flyDuration * 0.8f);
-				bool flag4 = this.m_CardFlyH != null;
-				if (flag4)
+				if (this.m_CardFlyH != null)
 				{
 					this.m_CardFlyH.gll();
 				}
-				bool flag5 = this.m_CardFlyV != null;
-				if (flag5)
+				if (this.m_CardFlyV != null)
 				{
 					this.m_CardFlyV.gll();
 				}
@@ -599,13 +565,11 @@ namespace Game42
 			else
 			{
 				UIGame42CardTable.Item lastItem = this._leftItems[this._leftItems.Count - 1];
-				bool flag2 = lastItem.Placement == UIGame42CardTable.CardPlacement.Top;
-				if (flag2)
+				if (lastItem.Placement == UIGame42CardTable.CardPlacement.Top)
 				{
 					// Looks at the item before the turn tile to decide which way the line came
 					// from, so the new row runs back the opposite way.
-					bool flag3 = this._leftItems[this._leftItems.Count - 2].Placement == UIGame42CardTable.CardPlacement.Left;
-					if (flag3)
+					if (this._leftItems[this._leftItems.Count - 2].Placement == UIGame42CardTable.CardPlacement.Left)
 					{
 						result = this.CreateLeftSideAfterTurnRight(putCard, lastItem);
 					}
@@ -618,11 +582,9 @@ namespace Game42
 				{
 					// The threshold is 1 because a horizontal tile uses 2 units of a row. With 1
 					// unit or fewer left, the next tile turns instead of stepping.
-					bool flag4 = lastItem.RemainingScore <= 1;
-					if (flag4)
+					if (lastItem.RemainingScore <= 1)
 					{
-						bool flag5 = lastItem.Placement == UIGame42CardTable.CardPlacement.Left;
-						if (flag5)
+						if (lastItem.Placement == UIGame42CardTable.CardPlacement.Left)
 						{
 							result = this.CreateLeftSideTurnFromLeft(putCard, lastItem);
 						}
@@ -633,8 +595,7 @@ namespace Game42
 					}
 					else
 					{
-						bool flag6 = lastItem.Placement == UIGame42CardTable.CardPlacement.Left;
-						if (flag6)
+						if (lastItem.Placement == UIGame42CardTable.CardPlacement.Left)
 						{
 							result = this.CreateLeftSideStepLeft(putCard, lastItem);
 						}
@@ -656,8 +617,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateFirstLeftItem(GAPLEProto.cardPutInTable putCard)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.SetCard(putCard.card, true);
@@ -712,8 +672,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en16);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y += lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !item.IsLayoutSettled();
-			if (flag)
+			if (!item.IsLayoutSettled())
 			{
 				pos.x += lastItem.GetCardSize().x;
 			}
@@ -736,8 +695,7 @@ namespace Game42
 			pos.y += lastItem.GetCardSize().y + item.GetCardSize().y;
 			// Here the test uses the last tile's state, not the new one's. An unsettled previous
 			// tile needs the turn tile offset outward by one tile width.
-			bool flag = !lastItem.IsLayoutSettled();
-			if (flag)
+			if (!lastItem.IsLayoutSettled())
 			{
 				pos.x -= item.GetCardSize().x;
 			}
@@ -754,8 +712,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en16);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y += lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !lastItem.IsLayoutSettled();
-			if (flag)
+			if (!lastItem.IsLayoutSettled())
 			{
 				pos.x += item.GetCardSize().x;
 			}
@@ -772,8 +729,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateLeftSideStepLeft(GAPLEProto.cardPutInTable putCard, UIGame42CardTable.Item lastItem)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				// Compare CreateLeftSideStepRight: a vertical en66 tile is reversed only when the
@@ -798,8 +754,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateLeftSideStepRight(GAPLEProto.cardPutInTable putCard, UIGame42CardTable.Item lastItem)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.SetCard(putCard.card, true);
@@ -822,8 +777,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateFirstRightItem(GAPLEProto.cardPutInTable putCard)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.SetCard(putCard.card, true);
@@ -857,13 +811,11 @@ namespace Game42
 			else
 			{
 				UIGame42CardTable.Item lastItem = this._rightItems[this._rightItems.Count - 1];
-				bool flag2 = lastItem.Placement == UIGame42CardTable.CardPlacement.Bot;
-				if (flag2)
+				if (lastItem.Placement == UIGame42CardTable.CardPlacement.Bot)
 				{
 					// Needs at least two right items. This holds because the first right item is
 					// always Placement Right and never Bot.
-					bool flag3 = this._rightItems[this._rightItems.Count - 2].Placement == UIGame42CardTable.CardPlacement.Left;
-					if (flag3)
+					if (this._rightItems[this._rightItems.Count - 2].Placement == UIGame42CardTable.CardPlacement.Left)
 					{
 						result = this.CreateRightSideAfterTurnRight(putCard, lastItem);
 					}
@@ -874,11 +826,9 @@ namespace Game42
 				}
 				else
 				{
-					bool flag4 = lastItem.RemainingScore <= 1;
-					if (flag4)
+					if (lastItem.RemainingScore <= 1)
 					{
-						bool flag5 = lastItem.Placement == UIGame42CardTable.CardPlacement.Left;
-						if (flag5)
+						if (lastItem.Placement == UIGame42CardTable.CardPlacement.Left)
 						{
 							result = this.CreateRightSideTurnFromLeft(putCard, lastItem);
 						}
@@ -889,8 +839,7 @@ namespace Game42
 					}
 					else
 					{
-						bool flag6 = lastItem.Placement == UIGame42CardTable.CardPlacement.Left;
-						if (flag6)
+						if (lastItem.Placement == UIGame42CardTable.CardPlacement.Left)
 						{
 							result = this.CreateRightSideStepLeft(putCard, lastItem);
 						}
@@ -911,8 +860,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en61);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y -= lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !item.IsLayoutSettled();
-			if (flag)
+			if (!item.IsLayoutSettled())
 			{
 				pos.x += lastItem.GetCardSize().x;
 			}
@@ -929,8 +877,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en16);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y -= lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !lastItem.IsLayoutSettled();
-			if (flag)
+			if (!lastItem.IsLayoutSettled())
 			{
 				pos.x -= item.GetCardSize().x;
 			}
@@ -947,8 +894,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en16);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y -= lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !item.IsLayoutSettled();
-			if (flag)
+			if (!item.IsLayoutSettled())
 			{
 				pos.x -= lastItem.GetCardSize().x;
 			}
@@ -965,8 +911,7 @@ namespace Game42
 			item.SetCard(putCard.card, putCard.connectType == PairResultKind.en61);
 			Vector2 pos = lastItem.GetAnchorPosition();
 			pos.y -= lastItem.GetCardSize().y + item.GetCardSize().y;
-			bool flag = !lastItem.IsLayoutSettled();
-			if (flag)
+			if (!lastItem.IsLayoutSettled())
 			{
 				pos.x += item.GetCardSize().x;
 			}
@@ -979,8 +924,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateRightSideStepLeft(GAPLEProto.cardPutInTable putCard, UIGame42CardTable.Item lastItem)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.SetCard(putCard.card, true);
@@ -1003,8 +947,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateRightSideStepRight(GAPLEProto.cardPutInTable putCard, UIGame42CardTable.Item lastItem)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.SetCard(putCard.card, false);
@@ -1031,8 +974,7 @@ namespace Game42
 		private UIGame42CardTable.Item CreateMidItem(GAPLEProto.cardPutInTable putCard)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = putCard.connectType == PairResultKind.en66;
-			if (flag)
+			if (putCard.connectType == PairResultKind.en66)
 			{
 				item = this.GetCachedItem(UIGame42CardTable.CardOrientation.Vertical);
 				item.Placement = UIGame42CardTable.CardPlacement.Mid;
@@ -1061,16 +1003,14 @@ namespace Game42
 		private UIGame42CardTable.Item AddItem(GAPLEProto.cardPutInTable putCard, UIGame42CardTable.TableSide side)
 		{
 			UIGame42CardTable.Item item;
-			bool flag = side == UIGame42CardTable.TableSide.Left;
-			if (flag)
+			if (side == UIGame42CardTable.TableSide.Left)
 			{
 				item = this.CreateLeftItem(putCard);
 				this._leftItems.Add(item);
 			}
 			else
 			{
-				bool flag2 = side == UIGame42CardTable.TableSide.Right;
-				if (flag2)
+				if (side == UIGame42CardTable.TableSide.Right)
 				{
 					item = this.CreateRightItem(putCard);
 					this._rightItems.Add(item);
@@ -1096,22 +1036,19 @@ namespace Game42
 			// Removes previous previews first, otherwise stale preview tiles would stay in the
 			// side lists and shift the layout of the new previews.
 			this.ClearTryPutItems();
-			bool flag = midCard != null;
-			if (flag)
+			if (midCard != null)
 			{
 				this._tryPutMidItem = this.AddItem(midCard, UIGame42CardTable.TableSide.Mid);
 				this._tryPutMidItem.ActivateTryPut();
 				result[0] = this._tryPutMidItem.GetCornerPositions();
 			}
-			bool flag2 = leftCard != null;
-			if (flag2)
+			if (leftCard != null)
 			{
 				this._tryPutLeftItem = this.AddItem(leftCard, UIGame42CardTable.TableSide.Left);
 				this._tryPutLeftItem.ActivateTryPut();
 				result[1] = this._tryPutLeftItem.GetCornerPositions();
 			}
-			bool flag3 = rightCard != null;
-			if (flag3)
+			if (rightCard != null)
 			{
 				this._tryPutRightItem = this.AddItem(rightCard, UIGame42CardTable.TableSide.Right);
 				this._tryPutRightItem.ActivateTryPut();
@@ -1127,8 +1064,7 @@ namespace Game42
 		/// </summary>
 		internal void HighlightMatchingItems(int score)
 		{
-			bool flag = score != -1 && this._midItem.Score == score;
-			if (flag)
+			if (score != -1 && this._midItem.Score == score)
 			{
 				this._midItem.ShowCards();
 			}
@@ -1136,16 +1072,13 @@ namespace Game42
 			{
 				this._midItem.DimCards();
 			}
-			bool flag2 = this._leftItems.Count > 0;
-			if (flag2)
+			if (this._leftItems.Count > 0)
 			{
 				int num = this._leftItems.Count - 1;
 				this._leftItems[num].ShowCards();
-				bool flag3 = score != -1 && this._leftItems[num].Score == score;
-				if (flag3)
+				if (score != -1 && this._leftItems[num].Score == score)
 				{
-					bool flag4 = num == 0;
-					if (flag4)
+					if (num == 0)
 					{
 						this._midItem.ShowCards();
 					}
@@ -1161,16 +1094,13 @@ namespace Game42
 					this._leftItems[i].DimCards();
 				}
 			}
-			bool flag5 = this._rightItems.Count > 0;
-			if (flag5)
+			if (this._rightItems.Count > 0)
 			{
 				int num2 = this._rightItems.Count - 1;
 				this._rightItems[num2].ShowCards();
-				bool flag6 = score != -1 && this._rightItems[num2].Score == score;
-				if (flag6)
+				if (score != -1 && this._rightItems[num2].Score == score)
 				{
-					bool flag7 = num2 == 0;
-					if (flag7)
+					if (num2 == 0)
 					{
 						this._midItem.ShowCards();
 					}
@@ -1192,22 +1122,19 @@ namespace Game42
 		/// </summary>
 		internal void ClearTryPutItems()
 		{
-			bool flag = this._tryPutMidItem != null;
-			if (flag)
+			if (this._tryPutMidItem != null)
 			{
 				this._tryPutMidItem.HideItem();
 				this._tryPutMidItem = null;
 				this._midItem = null;
 			}
-			bool flag2 = this._tryPutLeftItem != null;
-			if (flag2)
+			if (this._tryPutLeftItem != null)
 			{
 				this._tryPutLeftItem.HideItem();
 				this._leftItems.Remove(this._tryPutLeftItem);
 				this._tryPutLeftItem = null;
 			}
-			bool flag3 = this._tryPutRightItem != null;
-			if (flag3)
+			if (this._tryPutRightItem != null)
 			{
 				this._tryPutRightItem.HideItem();
 				this._rightItems.Remove(this._tryPutRightItem);
@@ -1239,23 +1166,20 @@ namespace Game42
 				int[] mePlayCardsIndex = UIGame42Root.gyu().hav();
 				List<int> cardIds = new List<int>();
 				cardIds.AddRange(mePlayCardsIndex);
-				bool flag2 = this._midItem != null && !cardIds.Contains(this._midItem.Score);
-				if (flag2)
+				if (this._midItem != null && !cardIds.Contains(this._midItem.Score))
 				{
 					cardIds.Add(this._midItem.Score);
 				}
 				this._leftItems.ForEach(delegate(UIGame42CardTable.Item item)
 				{
-					bool flag3 = !cardIds.Contains(item.Score);
-					if (flag3)
+					if (!cardIds.Contains(item.Score))
 					{
 						cardIds.Add(item.Score);
 					}
 				});
 				this._rightItems.ForEach(delegate(UIGame42CardTable.Item item)
 				{
-					bool flag3 = !cardIds.Contains(item.Score);
-					if (flag3)
+					if (!cardIds.Contains(item.Score))
 					{
 						cardIds.Add(item.Score);
 					}
@@ -1266,13 +1190,11 @@ namespace Game42
 					deckCounts[scoreIndices[0]]++;
 					deckCounts[scoreIndices[1]]++;
 				});
-				bool flag4 = this.m_DeckTrackerH != null;
-				if (flag4)
+				if (this.m_DeckTrackerH != null)
 				{
 					this.m_DeckTrackerH.SetPointValues(deckCounts);
 				}
-				bool flag5 = this.m_DeckTrackerV != null;
-				if (flag5)
+				if (this.m_DeckTrackerV != null)
 				{
 					this.m_DeckTrackerV.SetPointValues(deckCounts);
 				}
@@ -1290,13 +1212,11 @@ namespace Game42
 			this._data.LeftCards = null;
 			this._data.RightCards = null;
 			this.ClearAllItems();
-			bool flag = this.m_DeckTrackerH != null;
-			if (flag)
+			if (this.m_DeckTrackerH != null)
 			{
 				this.m_DeckTrackerH.FillAllPoints();
 			}
-			bool flag2 = this.m_DeckTrackerV != null;
-			if (flag2)
+			if (this.m_DeckTrackerV != null)
 			{
 				this.m_DeckTrackerV.FillAllPoints();
 			}
@@ -1312,49 +1232,41 @@ namespace Game42
 		private float GetContentOffset()
 		{
 			int num = 2;
-			bool flag = this._leftItems.Count > 0;
-			if (flag)
+			if (this._leftItems.Count > 0)
 			{
 				UIGame42CardTable.Item item = this._leftItems[this._leftItems.Count - 1];
-				bool flag2 = item.HorizontalCard != null;
-				if (flag2)
+				if (item.HorizontalCard != null)
 				{
 					// The left line grows upward, so its newest tile's y decides how far the view
 					// scrolls up. Only the horizontal-content copy is measured; the vertical
 					// content reuses the same offset.
-					bool flag3 = item.HorizontalCard.gmb().y > this._content_card_top_nomove_max_;
-					if (flag3)
+					if (item.HorizontalCard.gmb().y > this._content_card_top_nomove_max_)
 					{
 						num += 2;
 					}
 					else
 					{
-						bool flag4 = item.HorizontalCard.gmb().y > this._content_card_top_nomove__;
-						if (flag4)
+						if (item.HorizontalCard.gmb().y > this._content_card_top_nomove__)
 						{
 							num++;
 						}
 					}
 				}
 			}
-			bool flag5 = this._rightItems.Count > 0;
-			if (flag5)
+			if (this._rightItems.Count > 0)
 			{
 				UIGame42CardTable.Item item2 = this._rightItems[this._rightItems.Count - 1];
-				bool flag6 = item2.HorizontalCard != null;
-				if (flag6)
+				if (item2.HorizontalCard != null)
 				{
 					// The right line grows downward, which is why this check mirrors the left one
 					// with negative thresholds.
-					bool flag7 = item2.HorizontalCard.gmb().y < this._content_card_bot_nomove_max_;
-					if (flag7)
+					if (item2.HorizontalCard.gmb().y < this._content_card_bot_nomove_max_)
 					{
 						num -= 2;
 					}
 					else
 					{
-						bool flag8 = item2.HorizontalCard.gmb().y < this._content_card_bot_nomove__;
-						if (flag8)
+						if (item2.HorizontalCard.gmb().y < this._content_card_bot_nomove__)
 						{
 							num--;
 						}
@@ -1380,8 +1292,7 @@ namespace Game42
 		/// </summary>
 		internal void ApplyTableData(UIGame42CardTable.TableSnapshot data)
 		{
-			bool flag = !this.IsSameTable(data);
-			if (flag)
+			if (!this.IsSameTable(data))
 			{
 				this._data = data;
 				this.ClearAllItems();
@@ -1389,8 +1300,7 @@ namespace Game42
 			}
 			else
 			{
-				bool flag2 = this._midItem != null;
-				if (flag2)
+				if (this._midItem != null)
 				{
 					this._midItem.RefreshVisual();
 				}
@@ -1418,8 +1328,7 @@ namespace Game42
 			}
 			else
 			{
-				bool flag2 = !this.IsSameCards(this._data.LeftCards, data.LeftCards);
-				if (flag2)
+				if (!this.IsSameCards(this._data.LeftCards, data.LeftCards))
 				{
 					result = false;
 				}
@@ -1439,8 +1348,7 @@ namespace Game42
 		private UIGame42CardTable.Item GetCachedItem(UIGame42CardTable.CardOrientation orientation)
 		{
 			int num = this._itemCacheLst.FindIndex((UIGame42CardTable.Item cached) => !cached.IsActive && cached.Orientation == orientation);
-			bool flag = num == -1;
-			if (flag)
+			if (num == -1)
 			{
 				UIGame42Card uigame42Card = (orientation == UIGame42CardTable.CardOrientation.Vertical) ? this.m_CardVertical : this.m_CardHorizontal;
 				UIGame42CardTable.Item item = new UIGame42CardTable.Item
@@ -1448,14 +1356,12 @@ namespace Game42
 					IsActive = false,
 					Orientation = orientation
 				};
-				bool flag2 = this.m_ContentH != null;
-				if (flag2)
+				if (this.m_ContentH != null)
 				{
 					item.HorizontalCard = Instantiate<GameObject>(uigame42Card.gameObject, this.m_ContentH).GetComponent<UIGame42Card>();
 					item.HorizontalCard.Init();
 				}
-				bool flag3 = this.m_ContentV != null;
-				if (flag3)
+				if (this.m_ContentV != null)
 				{
 					item.VerticalCard = Instantiate<GameObject>(uigame42Card.gameObject, this.m_ContentV).GetComponent<UIGame42Card>();
 					item.VerticalCard.Init();
@@ -1516,15 +1422,13 @@ namespace Game42
 			}
 			else
 			{
-				bool flag2 = first.card != second.card;
-				if (flag2)
+				if (first.card != second.card)
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag3 = first.connectType != second.connectType;
-					if (flag3)
+					if (first.connectType != second.connectType)
 					{
 						result = false;
 					}
@@ -1550,15 +1454,13 @@ namespace Game42
 			{
 				// Two empty arrays count as different, which forces a rebuild whenever a side has
 				// no tiles.
-				bool flag2 = first.Length == 0 && second.Length == 0;
-				if (flag2)
+				if (first.Length == 0 && second.Length == 0)
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag3 = first.Length != second.Length;
-					if (flag3)
+					if (first.Length != second.Length)
 					{
 						result = false;
 					}
@@ -1566,8 +1468,7 @@ namespace Game42
 					{
 						for (int i = 0; i < first.Length; i++)
 						{
-							bool flag4 = !this.IsSameCard(first[i], second[i]);
-							if (flag4)
+							if (!this.IsSameCard(first[i], second[i]))
 							{
 								return false;
 							}
@@ -1585,75 +1486,62 @@ namespace Game42
 		/// </summary>
 		private void ResetFlying()
 		{
-			bool flag = this._flycardPstH != null;
-			if (flag)
+			if (this._flycardPstH != null)
 			{
 				this._flycardPstH.Kill(false);
 				this._flycardPstH = null;
 			}
-			bool flag2 = this._flycardRotH != null;
-			if (flag2)
+			if (this._flycardRotH != null)
 			{
 				this._flycardRotH.Kill(false);
 				this._flycardRotH = null;
 			}
-			bool flag3 = this._flycardScaleH != null;
-			if (flag3)
+			if (this._flycardScaleH != null)
 			{
 				this._flycardScaleH.Kill(false);
 				this._flycardScaleH = null;
 			}
-			bool flag4 = this._flycardPstV != null;
-			if (flag4)
+			if (this._flycardPstV != null)
 			{
 				this._flycardPstV.Kill(false);
 				this._flycardPstV = null;
 			}
-			bool flag5 = this._flycardRotV != null;
-			if (flag5)
+			if (this._flycardRotV != null)
 			{
 				this._flycardRotV.Kill(false);
 				this._flycardRotV = null;
 			}
-			bool flag6 = this._flycardScaleV != null;
-			if (flag6)
+			if (this._flycardScaleV != null)
 			{
 				this._flycardScaleV.Kill(false);
 				this._flycardScaleV = null;
 			}
-			bool flag7 = this.m_CardFlyH != null;
-			if (flag7)
+			if (this.m_CardFlyH != null)
 			{
 				this.m_CardFlyH.gll();
 			}
-			bool flag8 = this.m_CardFlyV != null;
-			if (flag8)
+			if (this.m_CardFlyV != null)
 			{
 				this.m_CardFlyV.gll();
 			}
-			bool flag9 = this.m_TableFlyHorizntalH != null;
-			if (flag9)
+			if (this.m_TableFlyHorizntalH != null)
 			{
 				this.m_TableFlyHorizntalH.gll();
 			}
-			bool flag10 = this.m_TableFlyVerticalH != null;
-			if (flag10)
+			if (this.m_TableFlyVerticalH != null)
 			{
 				this.m_TableFlyVerticalH.gll();
 			}
-			bool flag11 = this.m_TableFlyHorizntalV != null;
-			if (flag11)
+			if (this.m_TableFlyHorizntalV != null)
 			{
 				this.m_TableFlyHorizntalV.gll();
 			}
-			bool flag12 = this.m_TableFlyVerticalV != null;
-			if (flag12)
+			if (this.m_TableFlyVerticalV != null)
 			{
 				this.m_TableFlyVerticalV.gll();
 			}
 			this.ClearTryPutItems();
-			bool flag13 = this._midItem != null;
-			if (flag13)
+			if (this._midItem != null)
 			{
 				this._midItem.RefreshVisual();
 			}
