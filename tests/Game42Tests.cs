@@ -195,6 +195,25 @@ public class Game42Tests
     }
 
     [Fact]
+    public void ATrackerCountThatComesBackDuringItsSlideEndsOnTheCountSent()
+    {
+        using var server = new TestServer();
+        Enter(server);
+        const string Count = Page + "Table/Tracker/Root/P6/Count";
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Go(H + "66") != null));
+        Host.Advance(1.6f);
+        Assert.Equal("5", Harness.Text(Count));
+
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1), "[" + C(46, 2) + "]");
+        Assert.True(Harness.Until(() => Harness.Text(Count + "/Change") == "4"));
+        Status(server, "[16,23,1,45,55,22,33]", C(66, 1));
+        Assert.True(Harness.Until(() => Harness.Text(Count + "/Change") == "5"));
+        Host.Advance(1.6f);
+        Assert.Equal("5", Harness.Text(Count));
+    }
+
+    [Fact]
     public void SeatsShowLackingPipsTalkAndTheProfilePopup()
     {
         using var server = new TestServer();
