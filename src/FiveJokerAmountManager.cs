@@ -123,23 +123,7 @@ public class FiveJokerAmountManager : MonoBehaviour
         yield return new WaitForSeconds(1f);
     }
 
-    public IEnumerator StartOnlineDigitsRoutine(string digits)
-    {
-        string digitText = string.Empty;
-        for (int i = 0; i < digits.Length; i++)
-        {
-            onlineBouns[digits.Length - 1 - i].SetDisplayedDigit(digits[i].ToString());
-            digitText += digits[i];
-        }
-        for (int i = digits.Length; i < onlineBouns.Length; i++)
-        {
-            onlineBouns[i].SetDisplayedDigit("0");
-        }
-
-        startOnline = int.Parse(digitText);
-        yield return new WaitForSeconds(1f);
-        ChangeOnlineValue(0);
-    }
+    public IEnumerator StartOnlineDigitsRoutine(string digits) => OnlineDigitsRoutine(digits);
 
     public IEnumerator OnlineNumberRoutine(int fromValue = 0, int toValue = 9999, int textHeight = 40)
     {
