@@ -258,6 +258,14 @@ public class Game42Tests
         Harness.Click(Page + "Seat0/head");
         Assert.Equal("9,000", Harness.Text(Profile + "RootH/Total/Txt"));
         Assert.Equal(new Vector2(-120, -315), At(Profile + "RootV/Cur"));
+
+        // Shown again while the close still fades out: the page stays, slid in.
+        Host.Advance(0.7f);
+        Harness.Click(Profile + "RootH/Close");
+        Host.Advance(0.1f);
+        Harness.Click(Bob + "head");
+        Host.Advance(0.7f);
+        Assert.Equal(new Vector2(25, 0), At(Profile + "RootH"));
         Assert.Null(Debug.LastException);
     }
 

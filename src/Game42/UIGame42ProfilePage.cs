@@ -17,8 +17,8 @@ namespace Game42
     {
         /// <summary>
         /// The one live panel, or null. It is set when the page is added and cleared when closing
-        /// starts, so a Show during the fade-out adds a new page instead of reusing the one being
-        /// removed.
+        /// starts, so a Show during the fade-out adds the page again; AddPage hands back the page
+        /// still fading, and Refresh stops its close.
         /// </summary>
         public static UIGame42ProfilePage _ptr;
 
@@ -245,6 +245,11 @@ namespace Game42
             }
 
             
+            // A close still fading out is stopped first, so its end does not remove the page shown again.
+            m_RootH.DOKill();
+            m_RootV.DOKill();
+            m_CloseMaskBtnH.image.DOKill();
+            m_CloseMaskBtnV.image.DOKill();
             // Both colours keep the mask's own RGB. The mask starts fully transparent and fades to
             // alpha 1 over 0.2 s.
             Color color = m_CloseMaskBtnH.image.color;
