@@ -121,7 +121,7 @@ public partial class RootForPointGame
 	void Start()
 	{
 		m3DController.Init(mCapacity);
-		m3DController.RotateChairMap((mCapacity - FirstChair()) % mCapacity);
+		m3DController.RotateChairMap(FirstChair());
 		foreach (RoomMember member in LMMonoSingleton<LobbyManager>.GetInstance().GetRoomBody().memberlist ?? new RoomMember[0])
 		{
 			m3DController.SyncRoomMember(member);

@@ -546,7 +546,7 @@ namespace PointGame
 
         /// <summary>
         /// Rotates so that server chair startChair lands on slot 0. For example, with capacity 5
-        /// and start 2 the map becomes [2,3,4,0,1]. The table must be set up first so the map
+        /// and start 2 the map becomes [3,4,0,1,2]. The table must be set up first so the map
         /// exists.
         /// </summary>
         internal void RotateChairMap(int startChair)
@@ -554,12 +554,12 @@ namespace PointGame
             int index = 0;
             for (int i = startChair; i < _tableMaxCapacity; i++)
             {
-                _chair2ItemMap[index] = i;
+                _chair2ItemMap[i] = index;
                 index++;
             }
             for (int j = 0; j < startChair; j++)
             {
-                _chair2ItemMap[index] = j;
+                _chair2ItemMap[j] = index;
                 index++;
             }
             string text = string.Empty;
@@ -1434,12 +1434,12 @@ namespace PointGame
             int index = 0;
             for (int i = startChair; i < _tableMaxCapacity; i++)
             {
-                _chair2ItemMap[index] = i;
+                _chair2ItemMap[i] = index;
                 index++;
             }
             for (int j = 0; j < startChair; j++)
             {
-                _chair2ItemMap[index] = j;
+                _chair2ItemMap[j] = index;
                 index++;
             }
             string text = string.Empty;
