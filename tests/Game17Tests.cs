@@ -112,7 +112,10 @@ public class Game17Tests
         Enter(server, "17", "UIGame17Root", "{\"betCnt\":2,\"lineCnt\":9}");
         Spin(server, "{\"iLineBolck\":" + Rows + ",\"iTotalWinScore\":10,\"bHaveJackpot\":true,\"curJetton\":4990}");
 
-        // The intro: the red envelopes framed, then the card board with every card closed and lit.
+        // The intro: the win kept for a pause, the red envelopes framed, then the card board with
+        // every card closed and lit.
+        Assert.True(Harness.Until(() => Harness.Text(Root + "GameText/Win") == "10"));
+        Assert.False(Active("FrameAni/Frame5"));
         Assert.True(Harness.Until(() => Active("FrameAni/Frame5")));
         Assert.True(Active("FrameAni/Frame7") && !Active("FrameAni/Frame1"));
         Assert.Contains("fivedragon_gamble_trigger", Played());

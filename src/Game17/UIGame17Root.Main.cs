@@ -180,7 +180,7 @@ namespace Game17
             else if (data.bHaveJackpot)
             {
                 _bIsJackpotWIll = true;
-                StartCoroutine(WaitToJackpotStart(true));
+                StartCoroutine(WaitToJackpotStart(false));
             }
             else
             {

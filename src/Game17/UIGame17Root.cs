@@ -184,7 +184,7 @@ namespace Game17
              
             if (m_JackpotRoot)
             {
-                if (SkipIntro)
+                if (!SkipIntro)
                 {
                     //暫時關閉所有Spin_Button
                     m_SpinButton.SetSpinState(UIGame17SpinButton.SpinState.CanNotClick);
